@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PlayClassifies.fh.时时彩
+{
+    class FhX位杀X码 : LocalClassify.X位杀X码, IFhPlay
+    {
+        /// <summary>
+        /// Kill-X-numbers bets on the 10 − X digits left over; killing 3 gives 7 bets.
+        /// </summary>
+        public int Amount => 10 - int.Parse(X码);
+
+        public double GetBettingMoney(double productsMoney, string bs) => Amount * productsMoney * double.Parse(bs);
+
+        public string GetCode(LocalLotteryEnum lottery) => FhHelper.GetCode(lottery);
+
+        public List<FHPlaceOrder> GetOrder(double productsMoney, string bs)
+        {
+            // Leading zeros are removed so that "03" matches the candidate "3".
+            var a = PlanBettingNum.Split(',').ToList().Select(i => i.TrimStart('0'));
+            // Except also drops duplicates; e.g. the plan "1,2,3" leaves seven digits, and each
+            // becomes one order.
+            var l = new List<string>() { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0" }.Except(a);
+            var r = new List<FHPlaceOrder>();
+            l.ToList().ForEach(i => r.Add(new FHPlaceOrder() { play = FhHelper.GetPlayx位x码ssc(X位, i), money = double.Parse(bs) * productsMoney }));
+            return r;
+        }
+    }
+}

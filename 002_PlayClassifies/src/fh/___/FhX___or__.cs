@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+namespace PlayClassifies.fh.时时彩
+{
+    class FhX位大小or单双 : LocalClassify.X位大小or单双, IFhPlay
+    {
+        /// <summary>
+        /// Counted as five bets for the stake, but GetOrder sends a single order.
+        /// </summary>
+        public int Amount => 5;
+
+        public string GetCode(LocalLotteryEnum lottery) => FhHelper.GetCode(lottery);
+
+        public double GetBettingMoney(double productsMoney, string bs) => Amount * productsMoney * double.Parse(bs);
+
+        /// <summary>
+        /// A single order that carries the position and the big/small or odd/even code.
+        /// </summary>
+        public List<FHPlaceOrder> GetOrder(double productsMoney, string bs) => new List<FHPlaceOrder>() { new FHPlaceOrder() { play = FhHelper.GetPlayDXDSssc(X位, PlanBettingNum), money = double.Parse(bs) * productsMoney } };
+    }
+}
