@@ -16,16 +16,16 @@ namespace BettingBll
             IAccess obj;
             switch (playWeb)
             {
-                case PlayWebEnum.聚星:
+                case PlayWebEnum.jx:
                     obj = new JxAccess();
                     break;
-                case PlayWebEnum.凤凰:
+                case PlayWebEnum.fh:
                     obj = new FhAccess();
                     break;
-                case PlayWebEnum.阿理:
+                case PlayWebEnum.al:
                     obj = new AlAccess();
                     break;
-                case PlayWebEnum.恒煊:
+                case PlayWebEnum.hx:
                     obj = new HxAccess();
                     break;
                 default:

@@ -11,7 +11,7 @@ namespace BettingBll
     internal class FhAccess : IAccess
     {
 
-        FHUserApi UserApi = new FHUserApi("https://site-a.example/",new MsgBox(),"http://203.0.113.10/tp/public","603");
+        FHUserApi UserApi = new FHUserApi("https://site-a.example/",new MsgBox(),System.Configuration.ConfigurationManager.AppSettings["LocalUrl"] ?? "http://203.0.113.10/tp/public","603");
         凤凰.WebSocketMsgHandler ws= new 凤凰.WebSocketMsgHandler();
 
         public event Action<Uri> EventVersionUpdata;
@@ -67,7 +67,7 @@ namespace BettingBll
                 {
 
                     CurrentLotteryNum = data.data.open_result,
-                    IssueNo = (int)(data.data.open_phase),
+                    IssueNo = data.data.open_phase,
                     LotteryID = data.data.code
 
                 }); ;

@@ -14,7 +14,7 @@ namespace BettingBll
 {
     internal class HxAccess : IAccess
     {
-        HxUserApi UserApi = new HxUserApi("https://site-b.example/", new MsgBox(),"http://203.0.113.10/tp/public", "605");
+        HxUserApi UserApi = new HxUserApi("https://site-b.example/", new MsgBox(),System.Configuration.ConfigurationManager.AppSettings["LocalUrl"] ?? "http://203.0.113.10/tp/public", "605");
         恒煊.WebSocketMsgHandler ws = new 恒煊.WebSocketMsgHandler();
 
         public event Action<Uri> EventVersionUpdata;
@@ -95,7 +95,7 @@ namespace BettingBll
                 {
 
                     CurrentLotteryNum = localFanOut.data.number,
-                    IssueNo = (int)(localFanOut.data.CompleteNum),
+                    IssueNo = localFanOut.data.CompleteNum,
                     LotteryID = localFanOut.data.lid.ToString()
 
                 });
@@ -247,7 +247,7 @@ namespace BettingBll
                     no = issueNo.ToString().PadLeft(3, '0');
                     no = DateTime.Now.ToString("yyyyMMdd") + "-" + no;
                     break;
-                case LocalLotteryEnum.北京赛车:
+                case LocalLotteryEnum.北京pk10:
                     no = issueNo.ToString().PadLeft(3, '0');
                     no = DateTime.Now.ToString("yyyyMMdd") + "-" + no;
                     break;

@@ -3,12 +3,10 @@ namespace BettingBll
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using PlayClassifies.LocalClassify;
-    using PlayClassifies.NetClassify;
     using System;
     using System.Windows.Forms;
     using WebAccess;
     using WebAccess.Model;
-    using WebAccess.NetEaseClassify;
     using PlayClassifies;
     using BettingBll.Model;
 

@@ -27,7 +27,7 @@ namespace BettingBll
         public JxAccess()
         {
 
-            UserApi = new JxUserApi("http://site-c.example/", new MsgBox(),"http://203.0.113.10/tp/public", "602");
+            UserApi = new JxUserApi("http://site-c.example/", new MsgBox(),System.Configuration.ConfigurationManager.AppSettings["LocalUrl"] ?? "http://203.0.113.10/tp/public", "602");
             UserApi.EventMoney += (a) => {
 
                 EventMoney?.Invoke(a);
@@ -144,7 +144,7 @@ namespace BettingBll
 
         public void CustomerSerVerQQ()
         {
-
+            UserApi.CustomerSerVerQQ();
         }
     }
 }

@@ -20,6 +20,8 @@ namespace PlayClassifies
         [System.ComponentModel.Description("时时彩")] 澳洲5 = 16,
         [System.ComponentModel.Description("时时彩")] 阿理罗马时时彩 = 18,
         [System.ComponentModel.Description("时时彩")] 阿理极速时时彩 = 19,
+        [System.ComponentModel.Description("时时彩")] EOS五分彩 = 20,
+        [System.ComponentModel.Description("时时彩")] 重庆时时彩五分彩 = 21,
         /// <summary>
         /// The Description text groups each lottery by game family.
         /// </summary>
@@ -36,6 +38,8 @@ namespace PlayClassifies
         [System.ComponentModel.Description("PK10")] 阿理快乐赛车 = 115,
         [System.ComponentModel.Description("PK10")] 阿理威尼斯赛艇 = 116,
         [System.ComponentModel.Description("PK10")] 阿理极速赛车 = 117,
+        [System.ComponentModel.Description("PK10")] 分分赛车 = 118,
+        [System.ComponentModel.Description("PK10")] EOS赛车 = 119,
 
         [System.ComponentModel.Description("快三")] 江苏快三 = 201,
         [System.ComponentModel.Description("快三")] 吉林快三 = 202,
@@ -43,10 +47,15 @@ namespace PlayClassifies
         [System.ComponentModel.Description("快三")] 上海快三 = 206,
         [System.ComponentModel.Description("快三")] 法国五分快三 = 210,
         [System.ComponentModel.Description("快三")] 极速快三 = 212,
+        [System.ComponentModel.Description("快三")] 快3 = 213,
+        [System.ComponentModel.Description("快三")] 分分快三 = 214,
+        [System.ComponentModel.Description("快三")] EOS快三 = 215,
 
         [System.ComponentModel.Description("十一选五")] 广东十一选五 = 302,
         [System.ComponentModel.Description("十一选五")] 山东十一选五 = 301,
         [System.ComponentModel.Description("十一选五")] 江西十一选五 = 304,
+        [System.ComponentModel.Description("快乐十分")] 湖北快乐十分 = 401,
+        [System.ComponentModel.Description("快乐十分")] 重庆快乐十分 = 402,
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ namespace BettingBll.恒煊
 
             {LocalLotteryEnum.重庆时时彩,"19"},
             { LocalLotteryEnum.新疆时时彩,"14"},
-            { LocalLotteryEnum.北京赛车,"1"},
+            { LocalLotteryEnum.北京pk10,"1"},
             { LocalLotteryEnum.快3,"28"},
             { LocalLotteryEnum.分分快三,"52"},
             { LocalLotteryEnum.分分赛车,"51"},
@@ -27,7 +27,7 @@ namespace BettingBll.恒煊
         {
             {LocalLotteryEnum.重庆时时彩,19000},
             { LocalLotteryEnum.新疆时时彩,2309},
-            { LocalLotteryEnum.北京赛车,50},
+            { LocalLotteryEnum.北京pk10,50},
             { LocalLotteryEnum.快3,338050},
             { LocalLotteryEnum.分分快三,399200},
             { LocalLotteryEnum.分分赛车,399050},

@@ -28,7 +28,7 @@ namespace BettingBll.聚星
 
         public WebSocketMsgHandler()
         {
-            ws = new WebSocketHandler("ws://mq.example:15674/stomp/487/au57rh_m/websocket");
+            ws = new WebSocketHandler(System.Configuration.ConfigurationManager.AppSettings["JxPushUrl"] ?? "ws://mq.example:15674/stomp/487/au57rh_m/websocket");
 
             ws.MessageReceived += Ws_MessageReceived;
         }

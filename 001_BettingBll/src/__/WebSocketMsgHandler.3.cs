@@ -29,7 +29,7 @@ namespace BettingBll.恒煊
         /// </summary>
         public WebSocketMsgHandler()
         {
-            socket = new Socket.Socket(new IPEndPoint(IPAddress.Parse("203.0.113.10"), 10250));
+            socket = new Socket.Socket(new IPEndPoint(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["HxSocketIp"] ?? "203.0.113.10"), 10250));
             socket.MessageReceived += Socket_MessageReceived;
         }
 

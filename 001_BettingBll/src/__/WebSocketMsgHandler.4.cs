@@ -3,7 +3,6 @@ namespace BettingBll.凤凰
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using System;
-    using WebSocket;
 
     class WebSocketMsgHandler
     {
@@ -11,7 +10,7 @@ namespace BettingBll.凤凰
         public event Action<string> eventLotteryFanOut;
         public WebSocketMsgHandler()
         {
-            ws = new WebSocket.WebSocket("wss://xjf.lottery-feed.example/");
+            ws = new WebSocket.WebSocket(System.Configuration.ConfigurationManager.AppSettings["FhPushUrl"] ?? "wss://xjf.lottery-feed.example/");
             ws.MessageReceived += Ws_MessageReceived;
         }
         public void Start()

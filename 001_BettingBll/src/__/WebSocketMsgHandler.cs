@@ -42,7 +42,7 @@ namespace BettingBll.阿理
         /// </summary>
         public WebSocketMsgHandler()
         {
-            ws = new WebSocket.WebSocket("wss://push-a.example/ws");
+            ws = new WebSocket.WebSocket(System.Configuration.ConfigurationManager.AppSettings["AlPushUrl"] ?? "wss://push-a.example/ws");
             ws.MessageReceived += Ws_MessageReceived;
             ThreadRestar = new Thread(ReStart);
             ThreadRestar.IsBackground = true;

@@ -290,7 +290,7 @@ namespace PlayClassifies.hx
         /// X位 matters only for X军X胆orX名X码, where it chooses between the 1～5 and 6～10 method. DWD
         /// and 十一选五X位X码 share the per-lottery id from the one-argument overload.
         /// </summary>
-        internal static int GetMethodId(LocalLotteryEnum lottery, WF dWD, int X位)
+        internal static int GetMethodId(LocalLotteryEnum lottery, WF dWD, int X位 = 0)
         {
             int id = 0;
 
@@ -849,7 +849,7 @@ namespace PlayClassifies.hx
         /// Mirrors GetMethodId branch for branch, so a play type added to one needs a matching
         /// branch in the other.
         /// </summary>
-        internal static int GetMenuid(LocalLotteryEnum lottery, WF dWD, int X位)
+        internal static int GetMenuid(LocalLotteryEnum lottery, WF dWD, int X位 = 0)
         {
             int id = 0;
 

@@ -106,6 +106,12 @@ namespace PlayClassifies.velbelia
             }
         }
 
+        internal static string GetX号车位置(string planBettingNum)
+        {
+            // The plan lists the positions separated by spaces; the site takes them comma-separated.
+            return string.Join(",", planBettingNum.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries));
+        }
+
         internal static string GetX军X胆(string planBettingNum)
         {
             return planBettingNum;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
 namespace PlayClassifies.velbelia
@@ -11,6 +13,43 @@ namespace PlayClassifies.velbelia
         public string EndNum { get; set; }
         public string PlanBettingNum { get; set; }
         public string MethodId => "";
+
+        public void AnalysisPlan(string plan, string CurrentPlan)
+        {
+            Dictionary<string, string> subPlans = new Dictionary<string, string>();
+            PlanAnalysis.resolving(plan, subPlans);
+            var matchPlan = PlanAnalysis.FindPlayPlan总和DXDS(subPlans[CurrentPlan]);
+            StarNum = matchPlan.Groups[1].Value;
+            EndNum = matchPlan.Groups[2].Value;
+            PlanBettingNum = matchPlan.Groups[3].Value;
+            _waitCount = matchPlan.Groups[4].Value;
+        }
+
+        public string GetBetting()
+        {
+            if (PlanBettingNum == "大" || PlanBettingNum == "小")
+                return Betting.GetZHDX(PlanBettingNum);
+            return Betting.GetZHDS(PlanBettingNum);
+        }
+
+        public double GetMoney(double UnitPrice, int Multiple = 1)
+        {
+            return UnitPrice * Multiple;
+        }
+
+        public string GetWebName()
+        {
+            return Regex.Match(_playName, "总和(大小|单双)").Value;
+        }
+
+        public bool isNewPlan(double Num, string lotteryId)
+        {
+            double start = Num;
+            double star = Double.Parse(StarNum);
+            double end = Double.Parse(EndNum);
+            double wait = Double.Parse(_waitCount);
+            return velbeliaTool.isNewPlan(star, end, start, lotteryId, wait);
+        }
 
         public bool IsMatching(string str, LocalLotteryEnum localLottery)
         {

@@ -35,6 +35,12 @@ namespace PlayClassifies.velbelia
             _waitCount = matchPlan.Groups[4].Value;
         }
 
+        public string GetBetting()
+        {
+            var group = Regex.Match(PlayName, "([百千万])位");
+            return Betting.GetDWD(PlanBettingNum, group.Groups[1].ToString());
+        }
+
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
             // One bet per space-separated number; for example, "01 05 09" at unit 2 and multiple 1

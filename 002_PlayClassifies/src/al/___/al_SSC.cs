@@ -12,6 +12,11 @@ namespace PlayClassifies.al.时时彩
     /// </summary>
     partial class AlX位X码 : X位X码, IAlPlay
     {
+        public string GetTypeCode()
+        {
+            return "4";
+        }
+
         /// <summary>
         /// Every character of PlanBettingNum is one digit and one entry.
         /// </summary>
@@ -76,6 +81,11 @@ namespace PlayClassifies.al.时时彩
 
     partial class AlX位杀X码 : X位杀X码, IAlPlay
     {
+        public string GetTypeCode()
+        {
+            return "4";
+        }
+
         /// <summary>
         /// X码 is the count of digits removed, so this entry count assumes PlanBettingNum holds
         /// exactly that many distinct digits.

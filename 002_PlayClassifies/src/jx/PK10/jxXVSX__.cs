@@ -1,5 +1,4 @@
 using PlayClassifies.LocalClassify;
-using gyLotteryLib;
 
 namespace PlayClassifies.jx.PK10
 {

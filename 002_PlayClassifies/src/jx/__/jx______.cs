@@ -1,4 +1,3 @@
-using gyLotteryLib;
 using Newtonsoft.Json;
 using PlayClassifies.LocalClassify;
 using System;

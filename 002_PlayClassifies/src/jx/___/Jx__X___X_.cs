@@ -1,4 +1,3 @@
-using gyLotteryLib;
 using PlayClassifies.LocalClassify;
 using System;
 using System.Linq;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using PlayClassifies.LocalClassify;
-using gyLotteryLib;
 using Newtonsoft.Json;
 
 namespace PlayClassifies.jx.十一选五

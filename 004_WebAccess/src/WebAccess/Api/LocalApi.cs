@@ -32,7 +32,7 @@ namespace WebAccess.Api
         /// </summary>
         public bool LocalLogin(string userName, string password)
         {
-            Login login;
+            HttpHelper.Local.Login login;
             // The constant 2 is sent to the helper as is.
             return LocalSetvier.Login(userName, password, softid, 2, out login);
         }

@@ -4,7 +4,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Net.NetworkInformation;
-using Loger;
+using static WebAccess.Loger;
 using WebAccess.Model;
 using NLog.Internal;
 using System.Data;

@@ -1,5 +1,4 @@
-using Loger;
-using LotteryParams;
+using static WebAccess.Loger;
 using Newtonsoft.Json;
 using System.Globalization;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Timers;
 using WebAccess.Api;
-using WebAccess.Expection;
 using WebAccess.HttpHelper;
 
 namespace WebAccess.LotteryPlay

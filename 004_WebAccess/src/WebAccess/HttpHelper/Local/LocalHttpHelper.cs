@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
-using Loger;
+using static WebAccess.Loger;
 
 namespace WebAccess.HttpHelper.Local
 {

@@ -1,4 +1,4 @@
-using Loger;
+using static WebAccess.Loger;
 
 namespace WebAccess.HttpHelper.Local
 {
