@@ -1,4 +1,5 @@
 using PlayClassifies;
+using PlayClassifies.jx;
 using Xunit;
 
 namespace Tests
@@ -6,12 +7,14 @@ namespace Tests
     public class PlanTests
     {
         [Fact]
-        public void PlanForJx()
+        public void PlanTurnsIntoJxBet()
         {
             var plan = "----------DWD----------\r\n101-110期 定位胆万位五码(13579) 0105等开\r\n当前计划统计";
             var c = PlayClassifyControl.GetClassify(PlayWebEnum.jx, "万位五码", LocalLotteryEnum.重庆时时彩);
             c.AnalysisPlan(plan, "DWD");
-            Assert.Equal("13579", c.PlanBettingNum);
+            Assert.True(c.isNewPlan(20261214105));
+            Assert.False(c.isNewPlan(20261214104));
+            Assert.Equal("13579,,,,", ((IJxPlay)c).GetBetting());
         }
     }
 }
