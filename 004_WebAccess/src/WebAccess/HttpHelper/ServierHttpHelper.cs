@@ -548,7 +548,7 @@ namespace WebAccess.HttpHelper
                 // stored token. The bet itself still reports false.
                 if (Regex.IsMatch(html, "authorization"))
                 {
-                    Match match = Regex.Match(html, "\"token\":\"(.*?)\"");
+                    Match match = Regex.Match(html, "\"token\": ?\"(.*?)\"");
                     HttpHelper.Token = match.Groups[1].ToString();
                 }
                 return false;
