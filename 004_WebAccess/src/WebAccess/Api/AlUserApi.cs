@@ -66,7 +66,7 @@ namespace WebAccess.Api
                     // The site may not list a new order straight away. While the first result set
                     // holds none of this draw's order ids, retry up to three more times, 8 seconds
                     // apart, so at most about 24 seconds of waiting.
-                    for (int i = 0; i < 3 && list.Count() > 0 && list.First().res.Count() > 0 && list.First().res.Where(j => bettingOrder.Orders.Contains(j.no)).Count() == 0; i++)
+                    for (int i = 0; i < 3 && list.Count() > 0 && list.First().res.Where(j => bettingOrder.Orders.Contains(j.no)).Count() == 0; i++)
                     {
                         System.Threading.Thread.Sleep(8000);
                         Servier.AlBettingLogInf(oid, "1", 40, out list);
