@@ -22,6 +22,7 @@ namespace PlayClassifies.LocalClassify
 
         public bool IsMatching(string str,LocalLotteryEnum localLotteryEnum)
         {
+            PlayName = str;
             // Only the first digit before 号车位置 is kept, so "3号车位置" stores "3" in x号; the text may
             // sit anywhere in the line.
             Match m = Regex.Match(str, @"(\d)号车位置");

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 namespace PlayClassifies.LocalClassify
 {
     /// <summary>
-    /// Rank/number-count play. X名 holds the single rank digit captured by IsMatching and is
+    /// Rank/number-count play. X名 holds the rank (one or two digits) captured by IsMatching and is
     /// protected, so subclasses can read it.
     /// </summary>
     class 第X名X码 : IClassify
@@ -66,8 +66,8 @@ namespace PlayClassifies.LocalClassify
         public bool IsMatching(string str, LocalLotteryEnum localLotteryEnum)
         {
             this.PlayName = str;
-            // Only one digit is captured, so "第10名..." is matched as rank "1".
-            var m = Regex.Match(str, @"第(\d)名\d码");
+            // The rank is one or two digits, so "第10名5码" gives rank "10".
+            var m = Regex.Match(str, @"第(\d{1,2})名\d码");
             // A failed Regex.Match returns Match.Empty, so this reference check detects a miss.
             if (m == Match.Empty)
                 return false;

@@ -63,7 +63,7 @@ namespace PlayClassifies.LocalClassify
 
         public bool IsMatching(string str, LocalLotteryEnum localLotteryEnum)
 {
-
+            PlayName = str;
             // Only the Chinese numeral one to five is captured; the code count of 1 to 9 has to be
             // present but is thrown away, so 任选二5码 gives 选X "二".
             Match m = Regex.Match(str, @"任选([一二三四五])[123456789]码");

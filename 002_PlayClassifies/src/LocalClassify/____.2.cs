@@ -42,7 +42,7 @@ namespace PlayClassifies.LocalClassify
 
         public bool IsMatching(string str, LocalLotteryEnum localLotteryEnum)
         {
-            // PlayName is never set by this class, so it stays null.
+            PlayName = str;
             return Regex.IsMatch(str, @"五星独胆");
         }
 

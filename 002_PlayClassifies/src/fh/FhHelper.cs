@@ -162,7 +162,7 @@ namespace PlayClassifies.fh
             {
                 case "个": r = "1"; break;
                 case "十": r = "2"; break;
-                case "白": r = "3"; break;
+                case "百": r = "3"; break;
                 case "千": r = "4"; break;
                 case "万": r = "5"; break;
                 default:

@@ -16,9 +16,9 @@ namespace PlayClassifies.fh.时时彩
 
         public List<FHPlaceOrder> GetOrder(double productsMoney, string bs)
         {
-            // Leading zeros are removed so that "03" matches the candidate "3".
-            var a = PlanBettingNum.Split(',').ToList().Select(i => i.TrimStart('0'));
-            // Except also drops duplicates; e.g. the plan "1,2,3" leaves seven digits, and each
+            // Each character of the plan is one digit to kill.
+            var a = PlanBettingNum.Select(i => i.ToString());
+            // Except also drops duplicates; e.g. the plan "123" leaves seven digits, and each
             // becomes one order.
             var l = new List<string>() { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0" }.Except(a);
             var r = new List<FHPlaceOrder>();

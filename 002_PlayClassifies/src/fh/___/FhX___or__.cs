@@ -5,9 +5,9 @@ namespace PlayClassifies.fh.时时彩
     class FhX位大小or单双 : LocalClassify.X位大小or单双, IFhPlay
     {
         /// <summary>
-        /// Counted as five bets for the stake, but GetOrder sends a single order.
+        /// One order and one bet.
         /// </summary>
-        public int Amount => 5;
+        public int Amount => 1;
 
         public string GetCode(LocalLotteryEnum lottery) => FhHelper.GetCode(lottery);
 

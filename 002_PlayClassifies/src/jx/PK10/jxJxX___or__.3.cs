@@ -36,7 +36,7 @@ namespace PlayClassifies.jx.PK10
 
         public string GetBetting()
         {
-            // Group 1 is the place as one or two digits, and group 2 is the choice.
+            // Group 1 is the place as one or two digits; the choice is the plan's pick.
             Match CategoryArray = Regex.Match(PlayName, @"(\d{1,2})名([大小单双])");
             string hao = "";
             // Only places 4 to 10 get a name. Places 1 to 3, or a failed match, leave hao empty
@@ -71,7 +71,7 @@ namespace PlayClassifies.jx.PK10
             string num = "";
             // Each choice maps to five of the numbers 1 to 10. An unknown choice leaves num empty
             // while the cost stays at 5 picks.
-            switch (CategoryArray.Groups[2].ToString())
+            switch (PlanBettingNum)
             {
                 case "大":
                     num = "6,7,8,9,10";

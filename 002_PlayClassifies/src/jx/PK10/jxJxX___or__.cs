@@ -37,13 +37,13 @@ namespace PlayClassifies.jx.PK10
 
         public string GetBetting()
         {
-            // Group 1 is the place (冠/亚/季) and group 2 is the choice (大/小/单/双). Both are read even
-            // if the match fails; they are then empty strings.
+            // Group 1 is the place (冠/亚/季); it is read even if the match fails, and is then an
+            // empty string. The choice (大/小/单/双) is the plan's pick.
             Match CategoryArray = Regex.Match(PlayName, @"([冠亚季])军([大小单双])");
             string num = "";
             // Each choice maps to five of the numbers 1 to 10. An unrecognised choice leaves num
             // empty, but Amount and the cost stay at 5.
-            switch (CategoryArray.Groups[2].ToString())
+            switch (PlanBettingNum)
             {
                 case "大":
                     num = "6,7,8,9,10";
