@@ -251,13 +251,13 @@ namespace WebAccess.HttpHelper
             noteTime = "";
             ApiParam param = new ApiParam();
             param.AddParse("cName", cName);
-            param.AddParse("numberSeprator", HttpUtility.UrlEncode(" "));
-            param.AddParse("playType", HttpUtility.UrlEncode(playType));
-            param.AddParse("playTypeName", HttpUtility.UrlEncode(playTypeName));
-            param.AddParse("selectedNums", HttpUtility.UrlEncode(selectedNums));
+            param.AddParse("numberSeprator", WebUtility.UrlEncode(" "));
+            param.AddParse("playType", WebUtility.UrlEncode(playType));
+            param.AddParse("playTypeName", WebUtility.UrlEncode(playTypeName));
+            param.AddParse("selectedNums", WebUtility.UrlEncode(selectedNums));
             param.AddParse("amount", amount);
             param.AddParse("playTypeRadio", playTypeRadio);
-            param.AddParse("playTypeRadioName", HttpUtility.UrlEncode(playTypeRadioName));
+            param.AddParse("playTypeRadioName", WebUtility.UrlEncode(playTypeRadioName));
             param.AddParse("selectedTotalNums", "0");
             param.AddParse("stopBetting", "False");
             // The order targets the issue after the one passed in, e.g. "1001" is sent as
