@@ -24,10 +24,11 @@ namespace WebSocket
         }
 
         /// <summary>
-        /// 连接
+        /// 连接（先断开已有的连接）
         /// </summary>
         public void Start()
         {
+            Dispose();
             var client = new WebSocket4Net.WebSocket(_url);
             client.MessageReceived += (s, e) => MessageReceived?.Invoke(e.Message);
             client.Error += (s, e) => _Logger.Info("websocket_Error:" + e.Exception);
@@ -41,7 +42,6 @@ namespace WebSocket
         /// </summary>
         public void Restart()
         {
-            Dispose();
             Start();
         }
 
