@@ -9,6 +9,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Plans turned into each site's bet: classifier, plan reading, bet encoding.</summary>
+    // The fh classifiers are single shared objects, so the classes using them don't run side by side.
+    [Collection("fh classifiers")]
     public class ClassifyTests
     {
         static IClassify Read(PlayWebEnum site, string play, LocalLotteryEnum lottery, string line)

@@ -10,6 +10,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The FH site through FhAccess: login, balance, bet, bet record and the draw push.</summary>
+    // The fh classifiers are single shared objects, so the classes using them don't run side by side.
+    [Collection("fh classifiers")]
     public class FhTests
     {
         const string Plan = "----------DWD----------\r\n101-110期 定位胆万位五码(13579) 0105等开\r\n当前计划统计";
