@@ -14,28 +14,17 @@ namespace Tests
     /// <summary>The Al site through AlAccess: login, balance, bet, bet record and the draw push channel.</summary>
     public class AlTests
     {
-        const string Plan = "----------DWD----------\r\n101-110期 定位胆万位五码(13579) 0105等开\r\n当前计划统计";
-
         /// <summary>Logs <paramref name="user"/> in; <paramref name="money"/> is what the login raised through EventMoney.</summary>
         static IAccess Login(string user, out string money)
         {
-            var al = Access.GetAccess(PlayWebEnum.al);
-            al.ChangeUrl(Stubs.Url("al"));
+            var al = Sites.Open(PlayWebEnum.al);
             object image;
             money = Events.Next<string>(h => al.EventMoney += h, () => Assert.True(al.Login(user, "alpass", "", out image)));
             return al;
         }
 
-        /// <summary>Bets 2 on each of 13579 at 万位 of 重庆时时彩 after <paramref name="issue"/>; returns the round it went on.</summary>
-        static string Bet(IAccess al, int issue, out BettingInfo info)
-        {
-            var c = PlayClassifyControl.GetClassify(PlayWebEnum.al, "万位五码", LocalLotteryEnum.重庆时时彩);
-            c.AnalysisPlan(Plan, "DWD");
-            BettingInfo bet = null;
-            var round = Events.Next<string>(h => al.EventPlaySuccess += (r, t) => h(r), () => Assert.True(al.TouZhu(c, LocalLotteryEnum.重庆时时彩, issue, 2, "1", out bet)));
-            info = bet;
-            return round;
-        }
+        /// <summary>Bets the plan after <paramref name="issue"/>; returns the round it went on.</summary>
+        static string Bet(IAccess al, int issue, out BettingInfo info) => Sites.Bet(al, PlayWebEnum.al, issue, out info);
 
         /// <summary>Opens draws of lottery 2 from <paramref name="issue"/> on, one every 2 s, until one reaches eventLotteryFanOut.</summary>
         static LotteryFanOutData NextDraw(IAccess al, int issue, int seconds)
@@ -73,10 +62,9 @@ namespace Tests
         public void WrongPasswordRefused()
         {
             MsgBoxes.Watch();
-            var al = Access.GetAccess(PlayWebEnum.al);
+            var al = Sites.Open(PlayWebEnum.al);
             try
             {
-                al.ChangeUrl(Stubs.Url("al"));
                 object image;
                 Assert.False(al.Login("aluser", "wrong", "", out image));
                 Assert.True(MsgBoxes.Shown("用户名或密码错误！"));

@@ -14,14 +14,7 @@ namespace Tests
     [Collection("fh classifiers")]
     public class FhTests
     {
-        const string Plan = "----------DWD----------\r\n101-110期 定位胆万位五码(13579) 0105等开\r\n当前计划统计";
-
-        static IAccess Fh()
-        {
-            var fh = Access.GetAccess(PlayWebEnum.fh);
-            fh.ChangeUrl(Stubs.Url("fh"));
-            return fh;
-        }
+        static IAccess Fh() => Sites.Open(PlayWebEnum.fh);
 
         static IAccess LoggedIn(string user)
         {
@@ -30,16 +23,8 @@ namespace Tests
             return fh;
         }
 
-        /// <summary>Bets 万位五码 13579 at 2 each on 重庆时时彩 after draw <paramref name="issueNo"/>; returns the issue of EventPlaySuccess.</summary>
-        static string Bet(IAccess fh, double issueNo, out BettingInfo info)
-        {
-            var c = PlayClassifyControl.GetClassify(PlayWebEnum.fh, "万位五码", LocalLotteryEnum.重庆时时彩);
-            c.AnalysisPlan(Plan, "DWD");
-            BettingInfo placed = null;
-            var qh = Events.Next<string>(h => fh.EventPlaySuccess += (q, t) => h(q), () => fh.TouZhu(c, LocalLotteryEnum.重庆时时彩, issueNo, 2, "1", out placed));
-            info = placed;
-            return qh;
-        }
+        /// <summary>Bets the plan after draw <paramref name="issueNo"/>; returns the issue of EventPlaySuccess.</summary>
+        static string Bet(IAccess fh, double issueNo, out BettingInfo info) => Sites.Bet(fh, PlayWebEnum.fh, issueNo, out info);
 
         [Fact]
         public void LoginRightPasswordOnly()

@@ -12,14 +12,7 @@ namespace Tests
     /// <summary>The hx site through HxAccess: login over the vendor's socket, balance, bets, bet records and draws.</summary>
     public class HxTests
     {
-        const string Plan = "----------DWD----------\r\n101-110期 定位胆万位五码(13579) 0105等开\r\n当前计划统计";
-
-        static IAccess Open()
-        {
-            var hx = Access.GetAccess(PlayWebEnum.hx);
-            hx.ChangeUrl(Stubs.Url("hx"));
-            return hx;
-        }
+        static IAccess Open() => Sites.Open(PlayWebEnum.hx);
 
         static IAccess LoggedIn(string user)
         {
@@ -32,8 +25,7 @@ namespace Tests
         /// <summary>Bets 13579 on 万位 of 重庆时时彩 for the issue after <paramref name="issue"/>: 5 bets of 2 yuan.</summary>
         static Action Bet(IAccess hx, double issue, Action<BettingInfo> info = null) => () =>
         {
-            var c = PlayClassifyControl.GetClassify(PlayWebEnum.hx, "万位五码", LocalLotteryEnum.重庆时时彩);
-            c.AnalysisPlan(Plan, "DWD");
+            var c = Sites.Classify(PlayWebEnum.hx);
             BettingInfo bettingInfo;
             Assert.True(hx.TouZhu(c, LocalLotteryEnum.重庆时时彩, issue, 1, "1", out bettingInfo));
             info?.Invoke(bettingInfo);

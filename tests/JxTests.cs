@@ -10,14 +10,7 @@ namespace Tests
     /// <summary>The jx site through JxAccess: login with captcha, balance, bet, bet record and the draw push.</summary>
     public class JxTests
     {
-        const string Plan = "----------DWD----------\r\n101-110期 定位胆万位五码(13579) 0105等开\r\n当前计划统计";
-
-        static IAccess Open()
-        {
-            var jx = Access.GetAccess(PlayWebEnum.jx);
-            jx.ChangeUrl(Stubs.Url("jx"));
-            return jx;
-        }
+        static IAccess Open() => Sites.Open(PlayWebEnum.jx);
 
         static IAccess LogIn(string user)
         {
@@ -27,17 +20,8 @@ namespace Tests
             return jx;
         }
 
-        /// <summary>Bets the plan's 万位五码 (13579) on 重庆时时彩 at 2 a note, once; returns the playID.</summary>
-        static string Bet(IAccess jx, double issue, out BettingInfo info)
-        {
-            var c = PlayClassifyControl.GetClassify(PlayWebEnum.jx, "万位五码", LocalLotteryEnum.重庆时时彩);
-            c.AnalysisPlan(Plan, "DWD");
-            BettingInfo bet = null;
-            var id = Events.Next<string>(h => jx.EventPlaySuccess += (playID, noteTime) => h(playID),
-                () => jx.TouZhu(c, LocalLotteryEnum.重庆时时彩, issue, 2, "1", out bet));
-            info = bet;
-            return id;
-        }
+        /// <summary>Bets the plan once; returns the playID.</summary>
+        static string Bet(IAccess jx, double issue, out BettingInfo info) => Sites.Bet(jx, PlayWebEnum.jx, issue, out info);
 
         [Fact]
         public void LoginStartsThePushChannel_DrawsReachItUntilClose()

@@ -7,6 +7,10 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using BettingBll;
+using BettingBll.Model;
+using PlayClassifies;
+using PlayClassifies.LocalClassify;
 using WebAccess;
 using Xunit;
 
@@ -44,6 +48,39 @@ namespace Tests
         }
 
         public static string Captcha(string site) => Get("/admin/captcha/" + site);
+    }
+
+    /// <summary>
+    /// The sites as the program joins them, pointed at the stand-ins, and the bet the site tests place.
+    /// </summary>
+    static class Sites
+    {
+        public const string Plan = "----------DWD----------\r\n101-110期 定位胆万位五码(13579) 0105等开\r\n当前计划统计";
+
+        public static IAccess Open(PlayWebEnum site)
+        {
+            var access = Access.GetAccess(site);
+            access.ChangeUrl(Stubs.Url(site.ToString()));
+            return access;
+        }
+
+        /// <summary>The plan's 万位五码 (13579) on 重庆时时彩, read by the site's classifier.</summary>
+        public static IClassify Classify(PlayWebEnum site)
+        {
+            var c = PlayClassifyControl.GetClassify(site, "万位五码", LocalLotteryEnum.重庆时时彩);
+            c.AnalysisPlan(Plan, "DWD");
+            return c;
+        }
+
+        /// <summary>Bets the plan after <paramref name="issue"/> at 2 a note; returns the first value EventPlaySuccess raises.</summary>
+        public static string Bet(IAccess access, PlayWebEnum site, double issue, out BettingInfo info)
+        {
+            var c = Classify(site);
+            BettingInfo bet = null;
+            var placed = Events.Next<string>(h => access.EventPlaySuccess += (a, b) => h(a), () => Assert.True(access.TouZhu(c, LocalLotteryEnum.重庆时时彩, issue, 2, "1", out bet)));
+            info = bet;
+            return placed;
+        }
     }
 
     /// <summary>
