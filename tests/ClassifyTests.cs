@@ -2,7 +2,9 @@ using System.Linq;
 using Newtonsoft.Json;
 using PlayClassifies;
 using PlayClassifies.fh;
+using PlayClassifies.hx;
 using PlayClassifies.jx;
+using PlayClassifies.velbelia;
 using PlayClassifies.LocalClassify;
 using Xunit;
 
@@ -47,8 +49,8 @@ namespace Tests
             var bai = Read(PlayWebEnum.fh, "百位三码", LocalLotteryEnum.重庆时时彩, "401-410期 定位胆百位三码(246) 0403等开") as IFhPlay;
             Assert.Equal(new[] { "BN3@2", "BN3@4", "BN3@6" }, bai.GetOrder(2, "1").Select(o => o.play));
 
-            var kill = Read(PlayWebEnum.fh, "千位杀3码", LocalLotteryEnum.重庆时时彩, "501-510期 定位胆千位杀3码(179) 0503等开") as IFhPlay;
-            Assert.Equal(new[] { "BN4@2", "BN4@3", "BN4@4", "BN4@5", "BN4@6", "BN4@8", "BN4@0" }, kill.GetOrder(2, "1").Select(o => o.play));
+            var kill = Read(PlayWebEnum.fh, "千位杀3码", LocalLotteryEnum.重庆时时彩, "501-510期 定位胆千位杀3码(109) 0503等开") as IFhPlay;
+            Assert.Equal(new[] { "BN4@2", "BN4@3", "BN4@4", "BN4@5", "BN4@6", "BN4@7", "BN4@8" }, kill.GetOrder(2, "1").Select(o => o.play));
             Assert.Equal(kill.Amount, kill.GetOrder(2, "1").Count);
         }
 
@@ -60,6 +62,31 @@ namespace Tests
             Assert.Equal("BL5@B", orders.Single().play);
             Assert.Equal(1, fh.Amount);
             Assert.Equal(orders.Sum(o => o.money), fh.GetBettingMoney(2, "3"));
+        }
+
+        [Fact]
+        public void SiteCodesForEachLottery()
+        {
+            var jx = PlayClassifyControl.GetClassify(PlayWebEnum.jx, "万位五码", LocalLotteryEnum.新腾讯分分彩) as IJxPlay;
+            Assert.Equal(("853", "2243"), (jx.GetplayType(LocalLotteryEnum.新腾讯分分彩), jx.GetPlayTypeRadio(LocalLotteryEnum.新腾讯分分彩)));
+            var hx = PlayClassifyControl.GetClassify(PlayWebEnum.hx, "前三组三复式", LocalLotteryEnum.重庆时时彩) as IHxPlay;
+            Assert.Equal((60, 8), (hx.Menuid(LocalLotteryEnum.重庆时时彩), hx.Methodid(LocalLotteryEnum.重庆时时彩)));
+        }
+
+        /// <summary>The velbelia classifiers: the pick of a plan with six-digit periods, and each stake at unit 2, multiple 3.</summary>
+        [Fact]
+        public void VelbeliaPicksAndStakes()
+        {
+            IplayClassify Velbelia(IplayClassify c, string play, string line)
+            {
+                Assert.True(c.IsMatching(play, LocalLotteryEnum.重庆时时彩));
+                c.AnalysisPlan("----------P----------\r\n" + line + "\r\n当前计划统计", "P");
+                return c;
+            }
+            Assert.Equal("0123456,3456789", Velbelia(new velbeliaPlayZXFS(), "前二复式", "202601-202610期 前二直选复式 202605等开\r\n\r\n0123456,3456789").PlanBettingNum);
+            Assert.Equal(42, Velbelia(new velbeliaPlaySHJH(), "个位杀3码", "101-110期 定位胆个位杀3码(179) 0105等开").GetMoney(2, 3));
+            Assert.Equal(72, Velbelia(new velbeliaPlayZX3FS(), "后三组三复式", "101-110期 后三组三复式(1234) 0105等开").GetMoney(2, 3));
+            Assert.Equal(60, Velbelia(new velbeliaPlayZX6FS(), "后三组六复式", "101-110期 后三组六复式(12345) 0105等开").GetMoney(2, 3));
         }
 
         [Fact]

@@ -349,9 +349,9 @@ namespace PlayClassifies
             //话费提醒：您预选 4-13期  任二组选复式(1/45)[已从余额扣款4.0元] 本期已经公布，13期 11:23:00  任二组选复式0,2 0081等开  另一个计划："发送撤期+期号"，加载前面的计划 STOP退订 0
             Regex MyRegex = new Regex(@"(\d{3,8})-(\d{3,8})期 .{5,20} (\d*)等开");
             var match = MyRegex.Match(v);
-            // The star makes the leading list optional, so any single 6 to 8 digit number in the
-            // text qualifies, and the first one found is taken.
-            Regex MyRegex1 = new Regex(@"(\d{6,8},)*\d{6,8}");
+            // The pick is two or more comma-joined 6 to 8 digit numbers, so a lone period number
+            // of that length is not taken for it.
+            Regex MyRegex1 = new Regex(@"(\d{6,8},)+\d{6,8}");
             var matchnum = MyRegex1.Match(v);
             num = matchnum.Value;
             return match;
@@ -361,7 +361,7 @@ namespace PlayClassifies
             //话费提醒：您预选 4-13期  任二组选复式(1/45)[已从余额扣款4.0元] 本期已经公布，13期 11:23:00  任二组选复式0,2 0081等开  另一个计划："发送撤期+期号"，加载前面的计划 STOP退订 0
             Regex MyRegex = new Regex(@"(\d{3,8})期 .{5,20} (\d*)等开");
             var match = MyRegex.Match(v);
-            Regex MyRegex1 = new Regex(@"(\d{6,8},)*\d{6,8}");
+            Regex MyRegex1 = new Regex(@"(\d{6,8},)+\d{6,8}");
             var matchnum = MyRegex1.Match(v);
             num = matchnum.Value;
             return match;

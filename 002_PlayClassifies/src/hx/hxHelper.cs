@@ -396,7 +396,7 @@ namespace PlayClassifies.hx
                     lisGou.Add(2372);
                     break;
                 case LocalLotteryEnum.重庆时时彩:
-                    lisGou.Add(68);
+                    lisGou.Add(60);
                     lisGou.Add(8);
                     break;
                 case LocalLotteryEnum.老腾讯分分彩:

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 namespace PlayClassifies.velbelia
 {
@@ -40,8 +41,9 @@ namespace PlayClassifies.velbelia
 
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
-            // This returns a fixed amount and ignores UnitPrice and Multiple.
-            return 2 * 0.001;
+            // One bet per digit GetBetting leaves after the kills; for example, killing "179" leaves
+            // 7 digits, and at unit 2 and multiple 3 that gives 42.
+            return "0123456789".Except(PlanBettingNum).Count() * UnitPrice * Multiple;
         }
 
         public string GetWebName()

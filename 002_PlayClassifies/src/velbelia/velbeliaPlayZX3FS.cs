@@ -43,8 +43,8 @@ namespace PlayClassifies.velbelia
 
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
-            // Only the unit price is used; Multiple has no effect on this stake.
-            return UnitPrice * 1;
+            // Each chosen digit pairs with each other one: "1234" gives 4 × 3 = 12 bets.
+            return PlanBettingNum.Length * (PlanBettingNum.Length - 1) * UnitPrice * Multiple;
         }
 
         public string GetWebName()

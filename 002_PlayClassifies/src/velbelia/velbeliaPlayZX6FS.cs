@@ -40,8 +40,8 @@ namespace PlayClassifies.velbelia
 
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
-            // This returns a fixed amount and ignores UnitPrice and Multiple.
-            return 2 * 0.01;
+            // One bet per three different digits chosen: "12345" gives 5 × 4 × 3 / 6 = 10 bets.
+            return PlanBettingNum.Length * (PlanBettingNum.Length - 1) * (PlanBettingNum.Length - 2) / 6 * UnitPrice * Multiple;
         }
 
         public string GetWebName()

@@ -42,7 +42,7 @@ namespace PlayClassifies.jx.时时彩
         }
 
         /// <summary>
-        /// Lotteries not listed get "", as does GetPlayTypeRadio for every lottery except 重庆时时彩.
+        /// Lotteries not listed get "", here and in GetPlayTypeRadio.
         /// </summary>
         public string GetplayType(LocalLotteryEnum lottery)
         {
@@ -75,6 +75,18 @@ namespace PlayClassifies.jx.时时彩
             {
                 case LocalLotteryEnum.重庆时时彩:
                     playTypeRadio = "192";
+                    break;
+                case LocalLotteryEnum.新腾讯分分彩:
+                    playTypeRadio = "2243";
+                    break;
+                case LocalLotteryEnum.黑龙江时时彩:
+                    playTypeRadio = "2620";
+                    break;
+                case LocalLotteryEnum.新疆时时彩:
+                    playTypeRadio = "410";
+                    break;
+                case LocalLotteryEnum.天津时时彩:
+                    playTypeRadio = "726";
                     break;
             }
             return playTypeRadio;
