@@ -155,14 +155,13 @@ public static class HxStub
         client.Dispose();
     }
 
-    /// <summary>One message per write, then a pause: the client keeps only the first message of each read.</summary>
+    /// <summary>One message per write; messages sent close together may reach the client in one read.</summary>
     static void Send(TcpClient client, string text)
     {
         lock (client)
             try
             {
                 client.GetStream().Write(Encoding.UTF8.GetBytes(text + Sup));
-                Thread.Sleep(300);
             }
             catch (Exception) { }
     }

@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using BettingBll;
 using BettingBll.Model;
 using Newtonsoft.Json.Linq;
@@ -137,6 +142,38 @@ namespace Tests
             finally
             {
                 hx.Close();
+            }
+        }
+
+        /// <summary>The vendor's socket: a read holding only delimiters, then one holding two messages.</summary>
+        [Fact]
+        public void PushedMessagesSharingOneReadAllArrive()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var socket = new global::Socket.Socket((IPEndPoint)listener.LocalEndpoint);
+            var got = new List<string>();
+            socket.MessageReceived += m => { lock (got) got.Add(m); };
+            try
+            {
+                var accepted = listener.AcceptTcpClientAsync();
+                Assert.True(socket.Start());
+                using (var server = accepted.Result)
+                {
+                    foreach (var chunk in new[] { "&sup;", "一&sup;二&sup;" })
+                    {
+                        var bytes = Encoding.UTF8.GetBytes(chunk);
+                        server.GetStream().Write(bytes, 0, bytes.Length);
+                        Thread.Sleep(500);
+                    }
+                    Assert.True(SpinWait.SpinUntil(() => { lock (got) return got.Count == 2; }, 5000));
+                    Assert.Equal(new[] { "一", "二" }, got.OrderBy(m => m == "二"));
+                }
+            }
+            finally
+            {
+                socket.Dispose();
+                listener.Stop();
             }
         }
 

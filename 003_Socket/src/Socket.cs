@@ -69,16 +69,15 @@ namespace Socket
 
         private void client_DataReceived(object sender, DataEventArgs e)
         {
-            var str = Encoding.UTF8.GetString(e.Data);
+            // Data is the session's receive buffer; only Length bytes from Offset belong to this read.
+            var str = Encoding.UTF8.GetString(e.Data, e.Offset, e.Length);
             var strs_char = new string[] { _strSplitStr };
             var strs = str.Split(strs_char, StringSplitOptions.RemoveEmptyEntries);
-            // Only the first non-empty segment of each received chunk is kept, so a chunk that
-            // carries several delimited messages loses all but the first. First() throws when a
-            // chunk holds nothing but delimiters.
-            var _msg = strs.ToList().First();
+            // Every non-empty segment of the received chunk is one message; a chunk of nothing but
+            // delimiters adds none.
             lock (lockObj)
             {
-                Messages.Add(_msg);
+                Messages.AddRange(strs);
             }
         }
 
