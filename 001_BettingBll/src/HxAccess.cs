@@ -211,7 +211,7 @@ namespace BettingBll
                     type=Hx.type
                 }
                 },
-                lt_total_money = string.Format("{0:N3}", Hx.BettingMoney(productsMoney, bs) * 2),
+                lt_total_money = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", Hx.BettingMoney(productsMoney, bs) * 2),
                 lt_total_nums = Hx.Amount,
                 nonce = GetNonce()
 
