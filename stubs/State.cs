@@ -36,6 +36,8 @@ public class Draw
     public string numbers { get; set; }
     /// <summary>What each order of that issue won, in the order they were placed; missing ones won 0.</summary>
     public List<decimal> won { get; set; } = new();
+    /// <summary>velbelia: the issue sold next, when it is not the drawn one plus one (a new day's first).</summary>
+    public string next { get; set; }
 }
 
 public class SiteState

@@ -4,6 +4,8 @@
 // and next issue, 33 next issue, 23 newest draws, 129 bet history, 521 bet). Replies carry
 // {success:"1",message,data}. Each lottery id keeps its next issue (<id>001 at first, its draw time
 // already passed) and the draws opened through /admin/draw; each opened draw moves the next issue on.
+// POST /admin/velbelia/close/{id} closes that lottery's sales: its next draw time reads "0" until the
+// next draw is opened.
 using System.Text.Json.Nodes;
 
 public static class VelbeliaStub
@@ -13,6 +15,7 @@ public static class VelbeliaStub
         public string Id;
         public long Next;
         public DateTime NextTime = DateTime.Now.AddMinutes(-1);
+        public bool Closed;
         public List<VbDraw> Draws = new();
     }
 
@@ -48,10 +51,17 @@ public static class VelbeliaStub
                 var d = new VbDraw { CP_ID = l.Id, CP_QS = draw.issue, ZJHM = draw.numbers, KJSJ = Time(DateTime.Now) };
                 l.Draws.Insert(0, d);
                 history.Insert(0, d);
-                l.Next = long.Parse(draw.issue) + 1;
+                l.Next = draw.next != null ? long.Parse(draw.next) : long.Parse(draw.issue) + 1;
                 l.NextTime = DateTime.Now.AddSeconds(30);
+                l.Closed = false;
             }
         };
+
+        app.MapPost("/admin/velbelia/close/{id}", (string id) =>
+        {
+            lock (site.Lock) Get(id).Closed = true;
+            return Results.Ok();
+        });
 
         app.MapGet("/velbelia/valid_code", () =>
         {
@@ -108,7 +118,7 @@ public static class VelbeliaStub
                             issue_info = new { CP_ID = l.Id, CP_QS = l.Next.ToString(), KJSJ = Time(l.NextTime) }
                         });
                     case "33":
-                        return Ok(new { CP_ID = l.Id, CP_QS = l.Next.ToString(), KJSJ = Time(l.NextTime) });
+                        return Ok(new { CP_ID = l.Id, CP_QS = l.Next.ToString(), KJSJ = l.Closed ? "0" : Time(l.NextTime) });
                     case "23":
                         return Ok(new { count = l.Draws.Count.ToString(), detail = new { LIST = l.Draws.Take(int.Parse(p["count"].ToString())) } });
                     case "129":

@@ -68,6 +68,9 @@ namespace Tests
                 object image;
                 Assert.False(al.Login("aluser", "wrong", "", out image));
                 Assert.True(MsgBoxes.Shown("用户名或密码错误！"));
+                // A site that can't be reached refuses too.
+                al.ChangeUrl("http://localhost:1/");
+                Assert.False(al.Login("aluser", "alpass", "", out image));
             }
             finally
             {

@@ -68,6 +68,9 @@ namespace Tests
                 Assert.False(hx.Login("hxuser", "wrong", "", out image));
                 Assert.Null(image);
                 Assert.True(MsgBoxes.Shown("用户名或密码错误"));
+                // A site that can't be reached refuses too.
+                hx.ChangeUrl("http://localhost:1/");
+                Assert.False(hx.Login("hxuser", "hxpass", "", out image));
             }
             finally
             {

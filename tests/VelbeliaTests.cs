@@ -91,6 +91,24 @@ namespace Tests
             play.Dis();
         }
 
+        /// <summary>A next issue that is not the drawn one plus one (a new day), and sales closed then opened again.</summary>
+        [Fact]
+        public void LiveDrawAfterAnIssueJumpAndAfterSalesReopen()
+        {
+            var jump = Playing("vbuser", "66", new TestMsgBox());
+            var closed = Playing("vbuser", "67", new TestMsgBox());
+            Stubs.Post("/admin/velbelia/close/67", "");
+
+            Events.Next<int>(h => jump.EventNewPlay += () => h(0), () => Stubs.Post("/admin/draw", "{\"site\":\"velbelia\",\"lottery\":\"66\",\"issue\":\"66001\",\"numbers\":\"1,2,3,4,5\",\"next\":\"66101\"}"), 60);
+            Assert.Equal(("66001", "66101"), (jump.LotteryPlay.NowPlayPhase, jump.LotteryPlay.NextPlayNum));
+
+            Assert.True(SpinWait.SpinUntil(() => closed.LotteryPlay.StopPlay, 60000));
+            Events.Next<int>(h => closed.EventNewPlay += () => h(0), () => Stubs.Draw("velbelia", "67", "67001", "5,4,3,2,1"), 60);
+            Assert.Equal(("67001", "67002"), (closed.LotteryPlay.NowPlayPhase, closed.LotteryPlay.NextPlayNum));
+            jump.LotteryPlay.Dis();
+            closed.LotteryPlay.Dis();
+        }
+
         [Fact]
         public void BetPlacedForNextIssueAndRefusalShowsRemark()
         {

@@ -15,7 +15,7 @@ static class HttpHelperCookie
         myCookieContainer = new CookieContainer(30);
 
         string CookieStr = "";
-        foreach (var i in CookieStr.Split(';'))
+        foreach (var i in CookieStr.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
         {
             var kv = i.Split('=');
             Cookie myCookie = new Cookie(kv[0].Trim().ToString(), kv[1].Trim().ToString());

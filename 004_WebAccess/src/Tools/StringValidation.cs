@@ -8,7 +8,7 @@ namespace Tools
         public static bool UserNameIsTrue(string str)
         {
             // The whole string must be 4 to 18 characters from the class, so empty text fails.
-            return Regex.IsMatch(str, @"^[0-9a-zA-z_]{4,18}$");
+            return Regex.IsMatch(str, @"^[0-9a-zA-Z_]{4,18}$");
         }
     }
 }

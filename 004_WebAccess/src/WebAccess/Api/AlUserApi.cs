@@ -60,7 +60,9 @@ namespace WebAccess.Api
                     List<AlOrders> list;
                     // Reads page "1" of the order history, up to 40 records.
                     Servier.AlBettingLogInf(oid, "1", 40, out list);
-                    var bettingOrder = bettingOrders.Find(i => i.QH == orderId);
+                    BettingOrder bettingOrder;
+                    lock (Lock)
+                        bettingOrder = bettingOrders.Find(i => i.QH == orderId);
                     if (bettingOrder == null)
                         return;
                     // The site may not list a new order straight away. While the first result set
@@ -125,7 +127,7 @@ namespace WebAccess.Api
             var result = Servier.AlLogin(userName, password, url, out login);
             // These two codes show the wrong user name or password message. Other failures only
             // return false.
-            if (login.msg == "2001" || login.msg == "2002")
+            if (login?.msg == "2001" || login?.msg == "2002")
             {
                 Msg.ShowMsg("用户名或密码错误！");
                 return false;

@@ -35,8 +35,10 @@ namespace WebAccess.Api
         }
         private void ReportStatus()
         {
-            // Each successful login starts this loop. It queries the balance every 300000 ms (5
+            // The first successful login starts this loop. It queries the balance every 300000 ms (5
             // minutes), discards the result and never ends.
+            if (_Headthread != null && _Headthread.IsAlive)
+                return;
             _Headthread = new System.Threading.Thread(new System.Threading.ThreadStart(
             () =>
             {
@@ -81,25 +83,32 @@ namespace WebAccess.Api
                 return;
             System.Threading.ThreadPool.QueueUserWorkItem(a =>
             {
-                FHOrders fHOrders;
-                // Reads page 1 of the order list with the status filter "-3".
-                if (Servier.FHOrderList(out fHOrders, 1, "-3"))
+                try
                 {
-                    // orderId must parse as a number because it is compared numerically with
-                    // open_phase.
-                    double qiHao = double.Parse(orderId);
-                    var list = fHOrders.orderList.FindAll(i => i.open_phase == qiHao);
-                    double yk = 0;
-                    // Profit is the sum of the result field over every order of this draw.
-                    list.ForEach(p => yk += double.Parse(p.result));
-                    double zjje = 0;
-                    list.ForEach(r =>
+                    FHOrders fHOrders;
+                    // Reads page 1 of the order list with the status filter "-3".
+                    if (Servier.FHOrderList(out fHOrders, 1, "-3"))
                     {
-                        // The winning figure adds the odds of orders whose status is "中奖".
-                        if (r.status == "中奖")
-                            zjje += double.Parse(r.odds);
-                    });
-                    EventBettingInfReturn?.Invoke(new BettingLogInf { QH = orderId, Key = orderId, YK = yk.ToString(), ZJJE = zjje.ToString() });
+                        // orderId must parse as a number because it is compared numerically with
+                        // open_phase; otherwise nothing is reported.
+                        double qiHao = double.Parse(orderId);
+                        var list = fHOrders.orderList.FindAll(i => i.open_phase == qiHao);
+                        double yk = 0;
+                        // Profit is the sum of the result field over every order of this draw.
+                        list.ForEach(p => yk += double.Parse(p.result));
+                        double zjje = 0;
+                        list.ForEach(r =>
+                        {
+                            // The winning figure adds the odds of orders whose status is "中奖".
+                            if (r.status == "中奖")
+                                zjje += double.Parse(r.odds);
+                        });
+                        EventBettingInfReturn?.Invoke(new BettingLogInf { QH = orderId, Key = orderId, YK = yk.ToString(), ZJJE = zjje.ToString() });
+                    }
+                }
+                catch (Exception er)
+                {
+                    Loger.Logger.Info(er);
                 }
             });
         }

@@ -57,8 +57,10 @@ namespace WebAccess.Api
         }
         private void ReportStatus()
         {
-            // After each successful login this loop sends a status report every 60 seconds,
+            // After the first successful login this loop sends a status report every 60 seconds,
             // forever, on a background thread.
+            if (_Headthread != null && _Headthread.IsAlive)
+                return;
             _Headthread = new System.Threading.Thread(new System.Threading.ThreadStart(
             () => 
             {

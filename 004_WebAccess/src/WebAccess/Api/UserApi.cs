@@ -148,9 +148,10 @@ namespace WebAccess.Api
                         return;
                     }
                     // After a bet the history is refreshed without the new-draw event, and the
-                    // first entry's order id is reported.
+                    // first entry's order id, if the reply holds one, is reported.
                     TouZhuLiShi(false);
-                    EventBettingOrder?.Invoke(model.detail[0].uniq_order_id);
+                    if (model.detail.Count > 0)
+                        EventBettingOrder?.Invoke(model.detail[0].uniq_order_id);
                 }
             });
         }

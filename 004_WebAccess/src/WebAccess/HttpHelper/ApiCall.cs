@@ -12,20 +12,17 @@ namespace WebAccess.HttpHelper
     /// </summary>
     internal class ApiCall
     {
+        private static X509Certificate2 Cert;
+
         public ApiCall(byte[] Cer)
         {
             // This assigns the callback instead of adding it, so any handler set earlier is
             // dropped. From here on, every HTTPS request in the process passes only when the chain
-            // has no policy errors.
+            // has no policy errors or ends in the given certificate.
             ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
 
-            X509Certificate2 Cert = new X509Certificate2(Cer);
-            X509Store store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
-            // ReadWrite access is needed for Add. The certificate goes into the current user's
-            // trusted root store.
-            store.Open(OpenFlags.ReadWrite);
-            store.Add(Cert);
-            store.Close();
+            // The certificate is trusted here only, not added to the user's trusted root store.
+            Cert = new X509Certificate2(Cer);
         }
 
         private static bool CheckValidationResult(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
@@ -34,6 +31,14 @@ namespace WebAccess.HttpHelper
             if (sslPolicyErrors == SslPolicyErrors.None)
             {
                 data = true;
+            }
+            else if (sslPolicyErrors == SslPolicyErrors.RemoteCertificateChainErrors)
+            {
+                X509Chain own = new X509Chain();
+                own.ChainPolicy.ExtraStore.Add(Cert);
+                own.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+                own.ChainPolicy.VerificationFlags = X509VerificationFlags.AllowUnknownCertificateAuthority;
+                data = own.Build(new X509Certificate2(certificate)) && own.ChainElements[own.ChainElements.Count - 1].Certificate.Thumbprint == Cert.Thumbprint;
             }
             return data;
         }
@@ -58,8 +63,7 @@ namespace WebAccess.HttpHelper
                 sw.Write(data);
                 sw.Flush();
 
-                // The reply is decoded as ASCII, so any byte above 127 comes back as '?'.
-                using (StreamReader sr = new StreamReader(webRequest.GetResponse().GetResponseStream(), System.Text.Encoding.ASCII))
+                using (StreamReader sr = new StreamReader(webRequest.GetResponse().GetResponseStream(), System.Text.Encoding.UTF8))
                 {
                     return sr.ReadToEnd();
                 }

@@ -211,9 +211,12 @@ namespace WebAccess.HttpHelper
 
             HtmlDocument doc = new HtmlDocument();
             doc.LoadHtml(html);
-            // SelectNodes returns null when no li exists, and the foreach then throws out of this
-            // method.
+            // SelectNodes returns null when no li exists, e.g. on the page of an expired session.
             HtmlNodeCollection collection = doc.DocumentNode.SelectNodes("//li");
+            if (collection == null)
+            {
+                return false;
+            }
             string res1 = "";
             foreach (HtmlNode item in collection)
             {
@@ -264,9 +267,9 @@ namespace WebAccess.HttpHelper
             // currentIssueNo "1002" and as LastIssueNo "1001".
             param.AddParse("currentIssueNo", (double.Parse(currentIssueNo) + 1).ToString());
             param.AddParse("LastIssueNoIsLottery", "True");
-            param.AddParse("CurrentTime", DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss"));
+            param.AddParse("CurrentTime", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
             // The end time is ten minutes from now.
-            param.AddParse("EndTime", (DateTime.Now + TimeSpan.Parse("00:10:00")).ToString("MM/dd/yyyy hh:mm:ss"));
+            param.AddParse("EndTime", (DateTime.Now + TimeSpan.Parse("00:10:00")).ToString("MM/dd/yyyy HH:mm:ss"));
             param.AddParse("LastIssueNo", currentIssueNo);
             param.AddParse("habitRebatePro", "0");
             param.AddParse("betPrice", "1");
@@ -361,7 +364,7 @@ namespace WebAccess.HttpHelper
         {
             // The date part always uses en-US day and month names; the suffix is appended as
             // literal text.
-            string res= System.DateTime.Now.ToString("ddd MMM dd yyyy hh:mm:ss", new CultureInfo("en-US"))+ " GMT 0800 ($([char]20013)$([char]22269)$([char]26631)$([char]20934)$([char]26102)$([char]38388))";
+            string res= System.DateTime.Now.ToString("ddd MMM dd yyyy HH:mm:ss", new CultureInfo("en-US"))+ " GMT 0800 ($([char]20013)$([char]22269)$([char]26631)$([char]20934)$([char]26102)$([char]38388))";
             return res;
         }
 
@@ -448,7 +451,7 @@ namespace WebAccess.HttpHelper
             };
             AlBalanceInfo result;
             var res = HttpHelper.PostAl(Url + "getinfo/money", JsonConvert.SerializeObject(orderData), out result, true);
-            money = result.user_balance;
+            money = res ? result.user_balance : "";
             return res;
         }
 
@@ -507,7 +510,7 @@ namespace WebAccess.HttpHelper
             }
             // Any other status is shown to the user, while res still reports only transport and
             // parse success.
-            if (result.status != 10000)
+            if (res && result.status != 10000)
             {
                 Msg.ShowMsg(result.message);
             }
@@ -518,7 +521,10 @@ namespace WebAccess.HttpHelper
         {
             money = "";
             HxBalanceInfo res;
-             HttpHelper.GetHx(Url + "api/account/balance", out res);
+            if (!HttpHelper.GetHx(Url + "api/account/balance", out res) || res.status != 10000)
+            {
+                return false;
+            }
             money = res.data.balance.ToString();
             return true;
         }
@@ -526,7 +532,7 @@ namespace WebAccess.HttpHelper
         {
             HxOrders data;
             var res= HttpHelper.GetHx(Url + "api/lottery/projects", out data);
-            result = data.data;
+            result = data?.data;
             return res;
         }
 

@@ -74,11 +74,11 @@ namespace WebAccess.LotteryPlay
         {
             _UserApi = userApi;
             _Servier = Servier;
-            // A background thread, so it does not keep the process alive.
-            new Thread(() => StarNewPlay(false)) { IsBackground = true, Name = "开奖线程" }.Start();
             _timer = new System.Timers.Timer();
             _timer.Elapsed += Timer_Elapsed;
             _timer.Interval = 1000;
+            // A background thread, so it does not keep the process alive.
+            new Thread(() => StarNewPlay(false)) { IsBackground = true, Name = "开奖线程" }.Start();
         }
 
         /// <summary>
@@ -98,19 +98,23 @@ namespace WebAccess.LotteryPlay
         }
 
         /// <summary>
-        /// Updates the draw only after the countdown goes below zero and while StopPlay is false.
-        /// It then sleeps a random 10000 to 29999 ms.
+        /// Updates the draw only after the countdown goes below zero and while StopPlay is false;
+        /// while it is true, the next issue is asked for again, which clears it once the site gives
+        /// a draw time. It then sleeps a random 10000 to 29999 ms.
         /// </summary>
         private void StarNewPlay(bool isNewLottery = false)
         {
             StarThePlay();
             do
             {
-                if (!StopPlay && _nextPlayLeftTime.TotalSeconds < 0)
+                if (_nextPlayLeftTime.TotalSeconds < 0)
                 {
                     try
                     {
-                        开奖(isNewLottery);
+                        if (StopPlay)
+                            GetNextPlay();
+                        if (!StopPlay)
+                            开奖(isNewLottery);
 
                     }
                     catch (Exception ex)
@@ -171,10 +175,10 @@ namespace WebAccess.LotteryPlay
                     do
                     {
                         var t = GetNewPlay();
-                        // A result is accepted only when it is exactly one issue before the next.
-                        // Example: next 1235 and newest 1234 gives 1, so 1234 becomes the current
-                        // draw.
-                        if (double.Parse(_nextPlay.CP_QS) - double.Parse(t.detail.LIST[0].CP_QS) == 1)
+                        // A result is accepted once it is newer than the current draw, so issue
+                        // numbers need not be consecutive. Example: current 1233 and newest 1234,
+                        // so 1234 becomes the current draw.
+                        if (double.Parse(t.detail.LIST[0].CP_QS) > double.Parse(_nowPlay.CP_QS))
                         {
                             _nowPlay = t.detail.LIST[0];
                             isNew = true;
@@ -219,8 +223,9 @@ namespace WebAccess.LotteryPlay
 
         public void Dis()
         {
-            // Only sets the flag. The loop ends at its next check, after the current sleep.
+            // The loop ends at its next check, after the current sleep; the countdown stops now.
             ThreadEnd = true;
+            _timer.Stop();
         }
     }
 
