@@ -1,7 +1,6 @@
 using SuperSocket.ClientEngine;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Net;
 using System.Threading;
 
@@ -71,8 +70,7 @@ namespace Socket
         {
             // Data is the session's receive buffer; only Length bytes from Offset belong to this read.
             var str = Encoding.UTF8.GetString(e.Data, e.Offset, e.Length);
-            var strs_char = new string[] { _strSplitStr };
-            var strs = str.Split(strs_char, StringSplitOptions.RemoveEmptyEntries);
+            var strs = str.Split(new string[] { _strSplitStr }, StringSplitOptions.RemoveEmptyEntries);
             // Every non-empty segment of the received chunk is one message; a chunk of nothing but
             // delimiters adds none.
             lock (lockObj)
