@@ -45,9 +45,9 @@ namespace Socket
 
         private object lockObj = new object();
 
-        public Socket(IPEndPoint Access)
+        public Socket(IPEndPoint endPoint)
         {
-            endPoint = Access;
+            this.endPoint = endPoint;
 
             _client = new AsyncTcpSession();
             _client.Closed += client_Closed;
