@@ -11,7 +11,7 @@ namespace BettingBll
 {
     internal class AlAccess : IAccess
     {
-        AlUserApi UserApi = new AlUserApi("https://site-a.example/", new MsgBox(),System.Configuration.ConfigurationManager.AppSettings["LocalUrl"] ?? "http://203.0.113.10/tp/public","604"                                    );
+        AlUserApi UserApi = new AlUserApi("https://site-a.example/", new MsgBox(),System.Configuration.ConfigurationManager.AppSettings["LocalUrl"] ?? "http://203.0.113.10/tp/public","604");
         WebSocketMsgHandler ws = new WebSocketMsgHandler();
 
         public event Action<Uri> EventVersionUpdata;

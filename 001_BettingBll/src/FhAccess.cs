@@ -70,7 +70,7 @@ namespace BettingBll
                     IssueNo = data.data.open_phase,
                     LotteryID = data.data.code
 
-                }); ;
+                });
 
 
             });
