@@ -62,9 +62,9 @@ namespace PlayClassifies.LocalClassify
             // the previous name in place.
             this.PlayName = str;
 
-            var front = Regex.IsMatch(str, "后三组三复式");
+            var back = Regex.IsMatch(str, "后三组三复式");
             var middle = Regex.IsMatch(str, "前中后组三复式");
-            if (front) return true;
+            if (back) return true;
             return false;
         }
 
