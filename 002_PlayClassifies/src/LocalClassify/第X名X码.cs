@@ -71,8 +71,7 @@ namespace PlayClassifies.LocalClassify
             // A failed Regex.Match returns Match.Empty, so this reference check detects a miss.
             if (m == Match.Empty)
                 return false;
-            var numm = m.Groups[1].Value;
-            this.X名 = numm;
+            this.X名 = m.Groups[1].Value;
             return true;
         }
 
