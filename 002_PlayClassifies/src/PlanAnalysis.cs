@@ -540,14 +540,14 @@ namespace PlayClassifies
             // one match, and the numbers come from a separate scan.
             if (选X == "四" | 选X == "五")
             {
-                var matchhh = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2,8})-(\d{2,8})期 .{5,20} (\d*)等开");
-                sNum = matchhh.Groups[1].Value;
-                eNum = matchhh.Groups[2].Value;
-                wNum = matchhh.Groups[3].Value;
+                var match = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2,8})-(\d{2,8})期 .{5,20} (\d*)等开");
+                sNum = match.Groups[1].Value;
+                eNum = match.Groups[2].Value;
+                wNum = match.Groups[3].Value;
                 // The scan takes the first run of 6 to 9 space-separated two-digit numbers
                 // anywhere in the text.
-                var matchhh1 = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2} ){5,8}\d{2}");
-                pNum = matchhh1.Value;
+                var matchnum = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2} ){5,8}\d{2}");
+                pNum = matchnum.Value;
             }
             else
             {
@@ -570,11 +570,11 @@ namespace PlayClassifies
             sNum = "";
             if (选X == "四" | 选X == "五")
             {
-                var matchhh = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2,8})期 .{5,20} (\d*)等开");
-                sNum = matchhh.Groups[1].Value;
+                var match = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2,8})期 .{5,20} (\d*)等开");
+                sNum = match.Groups[1].Value;
 
-                var matchhh1 = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2} ){5,8}\d{2}");
-                pNum = matchhh1.Value;
+                var matchnum = System.Text.RegularExpressions.Regex.Match(v, @"(\d{2} ){5,8}\d{2}");
+                pNum = matchnum.Value;
             }
             else
             {
