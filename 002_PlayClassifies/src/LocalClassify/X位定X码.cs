@@ -113,10 +113,10 @@ namespace PlayClassifies.LocalClassify
             PlayName = str;
             if (localLotteryEnum != LocalLotteryEnum.江苏快三) return false;
             // "." matches any single character before 位定, and the code count is exactly one digit.
-            var m = Regex.IsMatch(str, @".位定\d码");
-            if (!m) return false;
+            var isMatch = Regex.IsMatch(str, @".位定\d码");
+            if (!isMatch) return false;
 
-            return m;
+            return isMatch;
         }
 
 

@@ -112,8 +112,8 @@ namespace PlayClassifies.LocalClassify
             PlayName = str;
             // The IsMatching check is repeated below with groups so the two characters can be
             // read. Both patterns must stay in step.
-            var r = Regex.IsMatch(str, @".军.胆");
-            if (!r) return false;
+            var isMatch = Regex.IsMatch(str, @".军.胆");
+            if (!isMatch) return false;
 
 
             // Only the first occurrence is captured when the name contains several.
@@ -121,7 +121,7 @@ namespace PlayClassifies.LocalClassify
             Jun = md.Groups[1].ToString();
             Dan = md.Groups[2].ToString();
     
-            return r;
+            return isMatch;
         }
 
 
