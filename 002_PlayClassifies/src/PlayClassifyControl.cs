@@ -29,24 +29,24 @@ namespace PlayClassifies
         public static LocalClassify.IClassify GetClassify(PlayWebEnum WebName, string PlayName, LocalLotteryEnum lottery)
         {
            // Stays null for any site not handled in the switch, so callers must check for null.
-           LocalClassify.IClassify iplayClassify = null;
+           LocalClassify.IClassify classify = null;
             switch (WebName)
             {
                 case PlayWebEnum.jx:
-                    iplayClassify = GetClassifyJx(PlayName,  lottery);
+                    classify = GetClassifyJx(PlayName,  lottery);
                     break;
                 case PlayWebEnum.fh:
-                    iplayClassify = GetClassifyFh(PlayName,  lottery);
+                    classify = GetClassifyFh(PlayName,  lottery);
                     break;
                 case PlayWebEnum.al:
-                    iplayClassify = GetClassifyAl(PlayName, lottery);
+                    classify = GetClassifyAl(PlayName, lottery);
                     break;
                 case PlayWebEnum.hx:
-                    iplayClassify = GetClassifyHx(PlayName, lottery);
+                    classify = GetClassifyHx(PlayName, lottery);
                     break;
 
             }
-            return iplayClassify;
+            return classify;
         }
         /// <summary>
         /// 获取hx网站玩法对应的分类器
