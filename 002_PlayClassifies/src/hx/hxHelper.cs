@@ -135,10 +135,10 @@ namespace PlayClassifies.hx
         /// Chinese position name for DWD and 十一选五X位X码, a group label for 前中后组X复式, a numeric rank
         /// "1" to "10" for X军X胆orX名X码, and a Chinese count for 任选XX码.
         /// </summary>
-        internal static string GetDesc(WF dWD, string x位, string _前中后, string _单复式, string planBettingNum)
+        internal static string GetDesc(WF wf, string x位, string _前中后, string _单复式, string planBettingNum)
         {
             string betDesc = "";
-            switch (dWD)
+            switch (wf)
             {
                 case WF.DWD:
                     betDesc = String.Format("[定位胆_定位胆]{0}", GetBettingDesc(planBettingNum, x位));
@@ -290,11 +290,11 @@ namespace PlayClassifies.hx
         /// X位 matters only for X军X胆orX名X码, where it chooses between the 1～5 and 6～10 method. DWD
         /// and 十一选五X位X码 share the per-lottery id from the one-argument overload.
         /// </summary>
-        internal static int GetMethodId(LocalLotteryEnum lottery, WF dWD, int X位 = 0)
+        internal static int GetMethodId(LocalLotteryEnum lottery, WF wf, int X位 = 0)
         {
             int id = 0;
 
-            switch (dWD)
+            switch (wf)
             {
                 case WF.DWD: id = GetMethodIdDWD(lottery); break;
                 case WF.X军X胆orX名X码: id = GetMethodIdDWD(lottery, X位); break;
@@ -849,11 +849,11 @@ namespace PlayClassifies.hx
         /// Mirrors GetMethodId branch for branch, so a play type added to one needs a matching
         /// branch in the other.
         /// </summary>
-        internal static int GetMenuid(LocalLotteryEnum lottery, WF dWD, int X位 = 0)
+        internal static int GetMenuid(LocalLotteryEnum lottery, WF wf, int X位 = 0)
         {
             int id = 0;
 
-            switch (dWD)
+            switch (wf)
             {
                 case WF.DWD: id = GetMenuIdDWD(lottery); break;
                 case WF.X军X胆orX名X码: id = GetMenuIdDWD(lottery, X位); break;
