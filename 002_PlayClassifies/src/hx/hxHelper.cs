@@ -152,13 +152,13 @@ namespace PlayClassifies.hx
                     betDesc = GetBettingDesc(planBettingNum, _前中后, x位, _单复式);
                     break;
                 case WF.X军X胆orX名X码:
-                    betDesc = GetBettingDesc1(planBettingNum, x位);
+                    betDesc = GetBettingDescX军X胆orX名X码(planBettingNum, x位);
                     break;
                 case WF.任选XX码:
-                    betDesc = GetBettingDesc2(planBettingNum, x位);
+                    betDesc = GetBettingDesc任选XX码(planBettingNum, x位);
                     break;
                 case WF.十一选五X位X码:
-                    betDesc = GetBettingDesc3(planBettingNum, x位);
+                    betDesc = GetBettingDesc十一选五X位X码(planBettingNum, x位);
                     break;
                 default: throw new NotImplementedException();
             }
@@ -207,7 +207,7 @@ namespace PlayClassifies.hx
         /// menu for ranks above 5. A rank outside "1" to "10" that still parses as an int returns
         /// "".
         /// </summary>
-        private static string GetBettingDesc1(string planBettingNum, string x位)
+        private static string GetBettingDescX军X胆orX名X码(string planBettingNum, string x位)
         {
             string place = "";
             string betDesc = "";
@@ -239,7 +239,7 @@ namespace PlayClassifies.hx
         /// Counts outside 一 to 五 return "". Spaces in the number list become commas to match the
         /// description style.
         /// </summary>
-        private static string GetBettingDesc2(string planBettingNum, string x位)
+        private static string GetBettingDesc任选XX码(string planBettingNum, string x位)
         {
             string betDesc = "";
             switch (x位)
@@ -259,7 +259,7 @@ namespace PlayClassifies.hx
         /// Same five-slot description as the DWD layout, but an unknown position returns "" instead
         /// of throwing.
         /// </summary>
-        private static string GetBettingDesc3(string planBettingNum, string x位)
+        private static string GetBettingDesc十一选五X位X码(string planBettingNum, string x位)
         {
             string betDesc = "";
             switch (x位)
