@@ -720,10 +720,10 @@ namespace PlayClassifies.hx
         /// Covers only the three 十一选五 lotteries. Any other lottery, or a count outside 一 to 五,
         /// returns an empty list.
         /// </summary>
-        internal static List<int> GetMethodID任选(LocalLotteryEnum lottery, string X位)
+        internal static List<int> GetMethodID任选(LocalLotteryEnum lottery, string 选X)
         {
             List<int> lisMet = new List<int>();
-            switch (X位)
+            switch (选X)
             {
                 case "一": lisMet = RetID任选一(lottery); break;
                 case "二": lisMet = RetID任选二(lottery); break;
