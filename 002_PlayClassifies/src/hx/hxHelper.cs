@@ -1033,22 +1033,22 @@ namespace PlayClassifies.hx
             }
             else
             {
-                int a = 1;
+                int numerator = 1;
                 int i = v;
                 while (i > 0 && count > 0)
                 {
-                    a = a * count;
+                    numerator = numerator * count;
                     count = count - 1;
                     i = i - 1;
                 }
 
-                int _b = 1;
+                int denominator = 1;
                 for (i = v; i >= 1; i--)
                 {
-                    _b = _b * i;
+                    denominator = denominator * i;
                 }
 
-                return a / _b;
+                return numerator / denominator;
             }
         }
 
