@@ -175,7 +175,7 @@ namespace PlayClassifies.jx.时时彩
                     radioId = "2230";
                     break;
                 case "后三组六复式":
-                    radioId = "2248"; ;
+                    radioId = "2248";
                     break;
                 case "后三组三复式":
                     radioId = "2249";
