@@ -47,9 +47,9 @@ namespace PlayClassifies.jx.PK10
 
             // Takes the position character from PlayName, e.g. "个位" gives "个". With no match,
             // Groups[1] is an empty string, and that empty string goes to the helper.
-            Match CategoryArray = Regex.Match(PlayName, @"([个十百千万])位");
+            Match match = Regex.Match(PlayName, @"([个十百千万])位");
 
-            return jxHelper.GetX位X码(PlanBettingNum, CategoryArray.Groups[1].ToString());
+            return jxHelper.GetX位X码(PlanBettingNum, match.Groups[1].ToString());
         }
 
         public double GetMoney(double UnitPrice, int Multiple = 1)

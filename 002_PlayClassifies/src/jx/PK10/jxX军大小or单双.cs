@@ -39,7 +39,7 @@ namespace PlayClassifies.jx.PK10
         {
             // Group 1 is the place (冠/亚/季); it is read even if the match fails, and is then an
             // empty string. The choice (大/小/单/双) is the plan's pick.
-            Match CategoryArray = Regex.Match(PlayName, @"([冠亚季])军([大小单双])");
+            Match match = Regex.Match(PlayName, @"([冠亚季])军([大小单双])");
             string num = "";
             // Each choice maps to five of the numbers 1 to 10. An unrecognised choice leaves num
             // empty, but Amount and the cost stay at 5.
@@ -62,7 +62,7 @@ namespace PlayClassifies.jx.PK10
 
             }
             
-            return jxHelper.GetX军X胆(num, CategoryArray.Groups[1].ToString());
+            return jxHelper.GetX军X胆(num, match.Groups[1].ToString());
         }
 
         public double GetMoney(double UnitPrice, int Multiple = 1)

@@ -37,11 +37,11 @@ namespace PlayClassifies.jx.PK10
         public string GetBetting()
         {
             // Group 1 is the place as one or two digits; the choice is the plan's pick.
-            Match CategoryArray = Regex.Match(PlayName, @"(\d{1,2})名([大小单双])");
+            Match match = Regex.Match(PlayName, @"(\d{1,2})名([大小单双])");
             string hao = "";
             // Only places 4 to 10 get a name. Places 1 to 3, or a failed match, leave hao empty
             // before it goes to the helper.
-            switch (CategoryArray.Groups[1].ToString())
+            switch (match.Groups[1].ToString())
             {
                 case "4":
                     hao = "第四名";

@@ -38,9 +38,9 @@ namespace PlayClassifies.jx.PK10
         {
             // Takes the one- or two-digit place from, e.g., "第7名". With no match, an empty place
             // goes to the helper.
-            Match CategoryArray = Regex.Match(PlayName, @"第(\d{1,2})名");
+            Match match = Regex.Match(PlayName, @"第(\d{1,2})名");
 
-            return jxHelper.Get第X名X码(PlanBettingNum, CategoryArray.Groups[1].ToString());
+            return jxHelper.Get第X名X码(PlanBettingNum, match.Groups[1].ToString());
 
         }
 
