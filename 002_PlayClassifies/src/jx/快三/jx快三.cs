@@ -25,11 +25,11 @@ namespace PlayClassifies.jx.快三
         /// The ticket count is the number of comma-separated parts in the bet string, e.g. "1,2,3"
         /// gives 3.
         /// </summary>
-        public int Amount { get { return PlanBettingNum.Split(',').ToList().ToList().Count(); } }
+        public int Amount { get { return PlanBettingNum.Split(',').ToList().Count(); } }
         public string GetBetting() { return PlanBettingNum; }
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
-            return PlanBettingNum.Split(',').ToList().ToList().Count() * UnitPrice * Multiple;
+            return PlanBettingNum.Split(',').ToList().Count() * UnitPrice * Multiple;
         }
         public string GetplayType(LocalLotteryEnum lottery)
         {
@@ -83,7 +83,7 @@ namespace PlayClassifies.jx.快三
         public string GetBetting() { return PlanBettingNum; }
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
-            return PlanBettingNum.Split(',').ToList().ToList().Count() * UnitPrice * Multiple;
+            return PlanBettingNum.Split(',').ToList().Count() * UnitPrice * Multiple;
         }
         public string GetplayType(LocalLotteryEnum lottery)
         {
