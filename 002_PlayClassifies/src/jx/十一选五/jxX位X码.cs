@@ -43,12 +43,12 @@ namespace PlayClassifies.jx.十一选五
         /// </summary>
         public override bool IsMatching(string str,LocalLotteryEnum localLotteryEnum)
         {
-            bool math= base.IsMatching(str, localLotteryEnum);
+            bool matching= base.IsMatching(str, localLotteryEnum);
             if (this.x位=="个"|this.x位=="十")
             {
                 return false;
             }
-            return math;
+            return matching;
         }
         /// <summary>
         /// Leading zeros are stripped from each number, e.g. "01 05" becomes " 1 5" with a leading
