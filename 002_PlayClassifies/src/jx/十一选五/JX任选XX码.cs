@@ -185,16 +185,16 @@ namespace PlayClassifies.jx.十一选五
             switch (lottery)
             {
                 case LocalLotteryEnum.山东十一选五:
-                    strResult =GetPlayTypeSDSYXW();
+                    strResult =GetSDSYXWRadioID();
                     break;
                 case LocalLotteryEnum.广东十一选五:
-                    strResult = GetPlayTypeGDSYXW();
+                    strResult = GetGDSYXWRadioID();
                     break;
             }
             return strResult;
         }
         public string GetWebName() { return "任选复式"; }
-        private string GetPlayTypeSDSYXW()
+        private string GetSDSYXWRadioID()
         {
             string strResult = "";
             switch (this.选X)
@@ -217,7 +217,7 @@ namespace PlayClassifies.jx.十一选五
             }
             return strResult;
         }
-        private string GetPlayTypeGDSYXW()
+        private string GetGDSYXWRadioID()
         {
             string strResult = "";
             switch (this.选X)
