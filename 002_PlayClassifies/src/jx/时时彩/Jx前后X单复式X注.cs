@@ -317,73 +317,73 @@ namespace PlayClassifies.jx.时时彩
         }
         private string GetPlayTypeXTX()
         {
-            string radioId = "";
+            string playType = "";
             switch (this.二三)
             {
                 case "二":
-                    radioId = "850";
+                    playType = "850";
                     break;
                 case "三":
-                    radioId = "848";
+                    playType = "848";
                     break;
             }
-            return radioId;
+            return playType;
         }
         private string GetPlayTypeCQ()
         {
-            string radioId = "";
+            string playType = "";
             switch (this.二三)
             {
                 case "二":
-                    radioId = "3";
+                    playType = "3";
                     break;
                 case "三":
-                    radioId = "1";
+                    playType = "1";
                     break;
             }
-            return radioId;
+            return playType;
         }
         private string GetPlayTypeHLJ()
         {
-            string radioId = "";
+            string playType = "";
             switch (this.二三)
             {
                 case "二":
-                    radioId = "922";
+                    playType = "922";
                     break;
                 case "三":
-                    radioId = "920";
+                    playType = "920";
                     break;
             }
-            return radioId;
+            return playType;
         }
         private string GetPlayTypeXJ()
         {
-            string radioId = "";
+            string playType = "";
             switch (this.二三)
             {
                 case "二":
-                    radioId = "82";
+                    playType = "82";
                     break;
                 case "三":
-                    radioId = "80";
+                    playType = "80";
                     break;
             }
-            return radioId;
+            return playType;
         }
         private string GetPlayTypeTJ()
         {
-            string radioId = "";
+            string playType = "";
             switch (this.二三)
             {
                 case "二":
-                    radioId = "175";
+                    playType = "175";
                     break;
                 case "三":
-                    radioId = "173";
+                    playType = "173";
                     break;
             }
-            return radioId;
+            return playType;
         }
     }
 }
