@@ -135,10 +135,10 @@ namespace PlayClassifies.hx
         /// Chinese position name for DWD and 十一选五X位X码, a group label for 前中后组X复式, a numeric rank
         /// "1" to "10" for X军X胆orX名X码, and a Chinese count for 任选XX码.
         /// </summary>
-        internal static string GetDesc(WF dWD, string x位, string _前中后, string _单复式, string planBettingNum)
+        internal static string GetDesc(WF wf, string x位, string _前中后, string _单复式, string planBettingNum)
         {
             string betDesc = "";
-            switch (dWD)
+            switch (wf)
             {
                 case WF.DWD:
                     betDesc = String.Format("[定位胆_定位胆]{0}", GetBettingDesc(planBettingNum, x位));
@@ -152,13 +152,13 @@ namespace PlayClassifies.hx
                     betDesc = GetBettingDesc(planBettingNum, _前中后, x位, _单复式);
                     break;
                 case WF.X军X胆orX名X码:
-                    betDesc = GetBettingDesc1(planBettingNum, x位);
+                    betDesc = GetBettingDescX军X胆orX名X码(planBettingNum, x位);
                     break;
                 case WF.任选XX码:
-                    betDesc = GetBettingDesc2(planBettingNum, x位);
+                    betDesc = GetBettingDesc任选XX码(planBettingNum, x位);
                     break;
                 case WF.十一选五X位X码:
-                    betDesc = GetBettingDesc3(planBettingNum, x位);
+                    betDesc = GetBettingDesc十一选五X位X码(planBettingNum, x位);
                     break;
                 default: throw new NotImplementedException();
             }
@@ -207,7 +207,7 @@ namespace PlayClassifies.hx
         /// menu for ranks above 5. A rank outside "1" to "10" that still parses as an int returns
         /// "".
         /// </summary>
-        private static string GetBettingDesc1(string planBettingNum, string x位)
+        private static string GetBettingDescX军X胆orX名X码(string planBettingNum, string x位)
         {
             string place = "";
             string betDesc = "";
@@ -239,7 +239,7 @@ namespace PlayClassifies.hx
         /// Counts outside 一 to 五 return "". Spaces in the number list become commas to match the
         /// description style.
         /// </summary>
-        private static string GetBettingDesc2(string planBettingNum, string x位)
+        private static string GetBettingDesc任选XX码(string planBettingNum, string x位)
         {
             string betDesc = "";
             switch (x位)
@@ -259,7 +259,7 @@ namespace PlayClassifies.hx
         /// Same five-slot description as the DWD layout, but an unknown position returns "" instead
         /// of throwing.
         /// </summary>
-        private static string GetBettingDesc3(string planBettingNum, string x位)
+        private static string GetBettingDesc十一选五X位X码(string planBettingNum, string x位)
         {
             string betDesc = "";
             switch (x位)
@@ -290,11 +290,11 @@ namespace PlayClassifies.hx
         /// X位 matters only for X军X胆orX名X码, where it chooses between the 1～5 and 6～10 method. DWD
         /// and 十一选五X位X码 share the per-lottery id from the one-argument overload.
         /// </summary>
-        internal static int GetMethodId(LocalLotteryEnum lottery, WF dWD, int X位 = 0)
+        internal static int GetMethodId(LocalLotteryEnum lottery, WF wf, int X位 = 0)
         {
             int id = 0;
 
-            switch (dWD)
+            switch (wf)
             {
                 case WF.DWD: id = GetMethodIdDWD(lottery); break;
                 case WF.X军X胆orX名X码: id = GetMethodIdDWD(lottery, X位); break;
@@ -720,10 +720,10 @@ namespace PlayClassifies.hx
         /// Covers only the three 十一选五 lotteries. Any other lottery, or a count outside 一 to 五,
         /// returns an empty list.
         /// </summary>
-        internal static List<int> GetMethodID任选(LocalLotteryEnum lottery, string X位)
+        internal static List<int> GetMethodID任选(LocalLotteryEnum lottery, string 选X)
         {
             List<int> lisMet = new List<int>();
-            switch (X位)
+            switch (选X)
             {
                 case "一": lisMet = RetID任选一(lottery); break;
                 case "二": lisMet = RetID任选二(lottery); break;
@@ -849,11 +849,11 @@ namespace PlayClassifies.hx
         /// Mirrors GetMethodId branch for branch, so a play type added to one needs a matching
         /// branch in the other.
         /// </summary>
-        internal static int GetMenuid(LocalLotteryEnum lottery, WF dWD, int X位 = 0)
+        internal static int GetMenuid(LocalLotteryEnum lottery, WF wf, int X位 = 0)
         {
             int id = 0;
 
-            switch (dWD)
+            switch (wf)
             {
                 case WF.DWD: id = GetMenuIdDWD(lottery); break;
                 case WF.X军X胆orX名X码: id = GetMenuIdDWD(lottery, X位); break;
@@ -1033,22 +1033,22 @@ namespace PlayClassifies.hx
             }
             else
             {
-                int a = 1;
+                int numerator = 1;
                 int i = v;
                 while (i > 0 && count > 0)
                 {
-                    a = a * count;
+                    numerator = numerator * count;
                     count = count - 1;
                     i = i - 1;
                 }
 
-                int _b = 1;
+                int denominator = 1;
                 for (i = v; i >= 1; i--)
                 {
-                    _b = _b * i;
+                    denominator = denominator * i;
                 }
 
-                return a / _b;
+                return numerator / denominator;
             }
         }
 
