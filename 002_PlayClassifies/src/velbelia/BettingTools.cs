@@ -16,11 +16,11 @@ namespace PlayClassifies.velbelia
 
         public string GetCombination(List<List<string>> lists)
         {
-            NewMethod(lists, "", -1);
+            AddCombinations(lists, "", -1);
             return Str.TrimEnd(',');
         }
 
-        private void NewMethod(List<List<string>> lists, string str = "", int count = -1)
+        private void AddCombinations(List<List<string>> lists, string str = "", int count = -1)
         {
             // An empty list of lists gives an empty result.
             if (lists.Count <= 0)
@@ -35,7 +35,7 @@ namespace PlayClassifies.velbelia
             foreach (string code in lists[count])
             {
                 str = str + code + " ";
-                NewMethod(lists, str, count);
+                AddCombinations(lists, str, count);
                 // A combination is recorded only once the last list has been reached.
                 if (count >= lists.Count - 1)
                 {
