@@ -12,12 +12,12 @@ namespace PlayClassifies.velbelia
         /// <summary>
         /// Results build up across calls, so each instance should be used for only one combination.
         /// </summary>
-        private string Str = "";
+        private string _combinations = "";
 
         public string GetCombination(List<List<string>> lists)
         {
             AddCombinations(lists, "", -1);
-            return Str.TrimEnd(',');
+            return _combinations.TrimEnd(',');
         }
 
         private void AddCombinations(List<List<string>> lists, string str = "", int count = -1)
@@ -39,7 +39,7 @@ namespace PlayClassifies.velbelia
                 // A combination is recorded only once the last list has been reached.
                 if (count >= lists.Count - 1)
                 {
-                    Str = Str + str.Trim() + ",";
+                    _combinations = _combinations + str.Trim() + ",";
                 }
                 str = str.Trim();
                 // Removes the code just added so the next sibling code starts from the parent
