@@ -95,10 +95,10 @@ namespace PlayClassifies.velbelia
         /// The name comes first and the id second, the reverse of setWebNameAndMethodId in the
         /// other place classes.
         /// </summary>
-        private void SetWebNameAndMethodId(string v1, string v2)
+        private void SetWebNameAndMethodId(string webName, string methodId)
         {
-            MethodId = v2;
-            _WebName = v1;
+            MethodId = methodId;
+            _WebName = webName;
         }
 
         public bool isNewPlan(double Num,string lotteryId)
