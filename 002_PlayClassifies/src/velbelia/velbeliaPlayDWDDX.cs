@@ -74,11 +74,10 @@ namespace PlayClassifies.velbelia
         /// </summary>
         public bool isNewPlan(double Num,string lotteryId)
         {
-            double start = Num;
             double star = Double.Parse(StarNum);
             double end = Double.Parse(EndNum);
             double wait = Double.Parse(_waitCount);
-            return velbeliaTool.isNewPlan(star, end, start, lotteryId, wait);
+            return velbeliaTool.isNewPlan(star, end, Num, lotteryId, wait);
         }
 
         public double GetMoney(double UnitPrice, int Multiple = 1)

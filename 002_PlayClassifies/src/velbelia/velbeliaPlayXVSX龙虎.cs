@@ -75,11 +75,10 @@ namespace PlayClassifies.velbelia
 
         public bool isNewPlan(double Num,string lotteryId)
         {
-            double start = Num;
             double star = Double.Parse(StarNum);
             double end = Double.Parse(EndNum);
             double wait = Double.Parse(_waitCount);
-            return velbeliaTool.isNewPlan(star, end, start, lotteryId, wait);
+            return velbeliaTool.isNewPlan(star, end, Num, lotteryId, wait);
         }
     }
 }

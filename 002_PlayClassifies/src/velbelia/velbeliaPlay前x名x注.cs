@@ -89,13 +89,12 @@ namespace PlayClassifies.velbelia
 
         public bool isNewPlan(double Num, string lotteryId)
         {
-            var num = Num;
             // Throws FormatException if AnalysisPlan has not filled in numeric start, end and wait
             // values.
             var star = double.Parse(StarNum);
             var end = double.Parse(EndNum);
             var wait = double.Parse(_waitCount);
-            return velbeliaTool.isNewPlan(star, end, num, lotteryId, wait);
+            return velbeliaTool.isNewPlan(star, end, Num, lotteryId, wait);
         }
     }
 }
