@@ -69,8 +69,7 @@ namespace PlayClassifies.velbelia
             }
             PlayName = str;
             // PlayName was already overwritten above, even when this test fails.
-            bool flag = Regex.IsMatch(str, @"\dVS\d{1,2}龙虎");
-            return flag;
+            return Regex.IsMatch(str, @"\dVS\d{1,2}龙虎");
         }
 
         public bool isNewPlan(double Num,string lotteryId)

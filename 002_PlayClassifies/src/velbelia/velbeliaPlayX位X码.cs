@@ -67,8 +67,7 @@ namespace PlayClassifies.velbelia
             PlayName = str;
             // The position must be 百, 千 or 万, and the count is written as a Chinese numeral from
             // one to nine.
-            bool flag = Regex.IsMatch(str, @"[百千万]位[一二三四五六七八九]码");
-            return flag;
+            return Regex.IsMatch(str, @"[百千万]位[一二三四五六七八九]码");
         }
 
         public bool isNewPlan(double Num,string lotteryId)
