@@ -48,7 +48,7 @@ namespace PlayClassifies.velbelia
         /// </summary>
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
-            var money = (double)(UnitPrice * Multiple);
+            var money = UnitPrice * Multiple;
             PlanBettingNum.Split(',').ToList().ForEach(i =>
             {
                 money *= i.Count();
