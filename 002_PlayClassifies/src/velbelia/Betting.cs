@@ -27,7 +27,7 @@ namespace PlayClassifies.velbelia
             return "2";
         }
 
-        public static string GetSHJH(string planBettingNum, string v)
+        public static string GetSHJH(string planBettingNum, string wei)
         {
             char[] allCodes = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
             char[] planCodes = planBettingNum.ToCharArray();
@@ -35,13 +35,13 @@ namespace PlayClassifies.velbelia
             List<char> rest = allCodes.Except(planCodes).ToList();
             string str = "";
             rest.ForEach(c => str += c.ToString());
-            return GetDWD(str, v);
+            return GetDWD(str, wei);
         }
 
-        internal static string GetXVSX龙虎(string planBettingNum, string v)
+        internal static string GetXVSX龙虎(string planBettingNum, string pair)
         {
             bool isDragon = planBettingNum == "龙";
-            switch (v)
+            switch (pair)
             {
                 // Each pairing uses its own code pair. The even code means 龙, and anything else
                 // means the other side.
