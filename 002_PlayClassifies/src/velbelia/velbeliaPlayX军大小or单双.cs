@@ -70,22 +70,22 @@ namespace PlayClassifies.velbelia
             if (!flag) return false;
             _playName = str;
             var s = Regex.Match(str, @"(.)军(大小|单双)");
-            string v = s.Groups[1].ToString();
-            string v2 = s.Groups[2].ToString();
+            string jun = s.Groups[1].ToString();
+            string kind = s.Groups[2].ToString();
             // These use the same method codes as the single-number place bets; only the display
             // name differs.
-            switch (v)
+            switch (jun)
             {
                 case "冠":
-                    setWebNameAndMethodId("400021", "冠军" + v2);
+                    setWebNameAndMethodId("400021", "冠军" + kind);
                     break;
 
                 case "亚":
-                    setWebNameAndMethodId("400022", "亚军" + v2);
+                    setWebNameAndMethodId("400022", "亚军" + kind);
                     break;
 
                 case "季":
-                    setWebNameAndMethodId("400023", "季军" + v2);
+                    setWebNameAndMethodId("400023", "季军" + kind);
                     break;
             }
 
