@@ -16,12 +16,12 @@ namespace PlayClassifies.fh.PK10
 
         public List<FHPlaceOrder> GetOrder(double productsMoney, string bs)
         {
-            var a = PlanBettingNum.Split(',').ToList().Select(i => i.TrimStart('0'));
+            var killed = PlanBettingNum.Split(',').ToList().Select(i => i.TrimStart('0'));
             // "10" keeps its digits after TrimStart, so it can still be matched and excluded.
-            var l = new List<string>() { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" }.Except(a);
-            var r = new List<FHPlaceOrder>();
-            l.ToList().ForEach(i => { i = i.TrimStart('0'); r.Add(new FHPlaceOrder() { play = FhHelper.GetPlay(X军, i), money = double.Parse(bs) * productsMoney }); });
-            return r;
+            var rest = new List<string>() { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" }.Except(killed);
+            var orders = new List<FHPlaceOrder>();
+            rest.ToList().ForEach(i => { i = i.TrimStart('0'); orders.Add(new FHPlaceOrder() { play = FhHelper.GetPlay(X军, i), money = double.Parse(bs) * productsMoney }); });
+            return orders;
         }
     }
 }

@@ -17,9 +17,9 @@ namespace PlayClassifies.fh.时时彩
         /// </summary>
         public List<FHPlaceOrder> GetOrder(double productsMoney, string bs)
         {
-            var r = new List<FHPlaceOrder>();
-            PlanBettingNum.ToList().ForEach(i => r.Add(new FHPlaceOrder() { play = FhHelper.GetPlayx位x码ssc(X位, i + ""), money = double.Parse(bs) * productsMoney }));
-            return r;
+            var orders = new List<FHPlaceOrder>();
+            PlanBettingNum.ToList().ForEach(i => orders.Add(new FHPlaceOrder() { play = FhHelper.GetPlayx位x码ssc(X位, i + ""), money = double.Parse(bs) * productsMoney }));
+            return orders;
         }
     }
 }

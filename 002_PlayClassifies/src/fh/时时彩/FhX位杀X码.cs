@@ -17,13 +17,13 @@ namespace PlayClassifies.fh.时时彩
         public List<FHPlaceOrder> GetOrder(double productsMoney, string bs)
         {
             // Each character of the plan is one digit to kill.
-            var a = PlanBettingNum.Select(i => i.ToString());
+            var killed = PlanBettingNum.Select(i => i.ToString());
             // Except also drops duplicates; e.g. the plan "123" leaves seven digits, and each
             // becomes one order.
-            var l = new List<string>() { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0" }.Except(a);
-            var r = new List<FHPlaceOrder>();
-            l.ToList().ForEach(i => r.Add(new FHPlaceOrder() { play = FhHelper.GetPlayx位x码ssc(X位, i), money = double.Parse(bs) * productsMoney }));
-            return r;
+            var rest = new List<string>() { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0" }.Except(killed);
+            var orders = new List<FHPlaceOrder>();
+            rest.ToList().ForEach(i => orders.Add(new FHPlaceOrder() { play = FhHelper.GetPlayx位x码ssc(X位, i), money = double.Parse(bs) * productsMoney }));
+            return orders;
         }
     }
 }
