@@ -102,8 +102,7 @@ namespace PlayClassifies.fh
                     wei = jun;
                     break;
             }
-            var play = "";
-            play = DXDS(i);
+            var play = DXDS(i);
             return "BL" + wei + "@" + play;
         }
 
