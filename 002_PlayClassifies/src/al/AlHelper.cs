@@ -41,10 +41,10 @@ namespace PlayClassifies.al
         /// This maps a sum big/small/odd/even value to a play key. For example, "大" gives "ip_109".
         /// Any other input leaves the suffix empty and returns just "ip_10".
         /// </summary>
-        internal static string GetZHDXDS(string i)
+        internal static string GetZHDXDS(string dxds)
         {
             var j = "";
-            switch (i)
+            switch (dxds)
             {
                 case "大":
                     j = "9";
@@ -65,10 +65,10 @@ namespace PlayClassifies.al
         /// This builds the key for the first-plus-second sum play. For example, "单" gives
         /// "ip_3019". Any other input returns "ip_30".
         /// </summary>
-        internal static string GetPlayGYH(string i)
+        internal static string GetPlayGYH(string dxds)
         {
             var j = "";
-            switch (i)
+            switch (dxds)
             {
                 case "大":
                     j = "17";
@@ -114,7 +114,7 @@ namespace PlayClassifies.al
         /// "ip_3001_3011". An unknown position or value leaves that part empty, for example
         /// "ip_30_30".
         /// </summary>
-        internal static string GetPlayDXDSPK10(string jun, string i)
+        internal static string GetPlayDXDSPK10(string jun, string dxds)
         {
             string m = "";
             switch (jun)
@@ -160,7 +160,7 @@ namespace PlayClassifies.al
                     break;
             }
             string j = "";
-            switch (i)
+            switch (dxds)
             {
                 case "大":
                     j = "11";
@@ -186,7 +186,7 @@ namespace PlayClassifies.al
         /// <summary>
         /// "个" through "万" map to 00–04. For example, ("十", "大") gives "ip_1001_1005".
         /// </summary>
-        internal static string GetPlayDXDSSSC(string wei, string i)
+        internal static string GetPlayDXDSSSC(string wei, string dxds)
         {
             string m = "";
             switch (wei)
@@ -208,7 +208,7 @@ namespace PlayClassifies.al
                     break;
             }
             string j = "";
-            switch (i)
+            switch (dxds)
             {
                 case "大":
                     j = "05";
@@ -229,7 +229,7 @@ namespace PlayClassifies.al
         /// The number is appended as given, so callers strip leading zeros first. For example,
         /// ("亚", "7") gives "ip_3002_7".
         /// </summary>
-        internal static string GetPlayPK10(string jun, string i)
+        internal static string GetPlayPK10(string jun, string hao)
         {
             string m = "";
             switch (jun)
@@ -274,12 +274,12 @@ namespace PlayClassifies.al
                     m = "10";
                     break;
             }
-            return $"ip_30{m}_{i}";
+            return $"ip_30{m}_{hao}";
         }
         /// <summary>
         /// For example, ("百", "3") gives "ip_1002_3". An unknown position gives "ip_10_3".
         /// </summary>
-        internal static string GetPlaySSC(string wei, string i)
+        internal static string GetPlaySSC(string wei, string hao)
         {
             string m = "";
             switch (wei)
@@ -300,7 +300,7 @@ namespace PlayClassifies.al
                     m = "04";
                     break;
             }
-            return $"ip_10{m}_{i}";
+            return $"ip_10{m}_{hao}";
         }
 
 
