@@ -61,9 +61,9 @@ namespace PlayClassifies.fh
 
         /// <summary>
         /// 冠/亚/季 map to ranks 1 to 3, and the numbers "1" to "10" map to themselves. An unknown
-        /// value gives "BN@" + i.
+        /// value gives "BN@" + hao.
         /// </summary>
-        internal static string GetPlay(string jun, string i)
+        internal static string GetPlay(string jun, string hao)
         {
             var wei = "";
             switch (jun)
@@ -84,13 +84,13 @@ namespace PlayClassifies.fh
                 default:
                     break;
             }
-            return "BN" + wei + "@" + i;
+            return "BN" + wei + "@" + hao;
         }
 
         /// <summary>
         /// Unlike GetPlay, any value other than 冠/亚/季 is passed through unchanged as the position.
         /// </summary>
-        internal static string GetPlayDXDS(string jun, string i)
+        internal static string GetPlayDXDS(string jun, string dxds)
         {
             var wei = "";
             switch (jun)
@@ -102,7 +102,7 @@ namespace PlayClassifies.fh
                     wei = jun;
                     break;
             }
-            var play = DXDS(i);
+            var play = DXDS(dxds);
             return "BL" + wei + "@" + play;
         }
 
@@ -128,20 +128,20 @@ namespace PlayClassifies.fh
         /// <summary>
         /// e.g. 个 with 大 gives "BL1@A".
         /// </summary>
-        internal static string GetPlayDXDSssc(string wei, string i)
+        internal static string GetPlayDXDSssc(string wei, string dxds)
         {
             var x位 = X位(wei);
-            var play = DXDS(i);
+            var play = DXDS(dxds);
             return "BL" + x位 + "@" + play;
         }
 
         /// <summary>
         /// e.g. 万 with "7" gives "BN5@7".
         /// </summary>
-        internal static string GetPlayx位x码ssc(string wei, string v)
+        internal static string GetPlayx位x码ssc(string wei, string hao)
         {
             var x位 = X位(wei);
-            return "BN" + x位 + "@" + v;
+            return "BN" + x位 + "@" + hao;
         }
 
         internal static string Get总和DXDS(string planBettingNum)
@@ -173,10 +173,10 @@ namespace PlayClassifies.fh
         /// <summary>
         /// The codes are fixed: 大 A, 小 B, 单 C, 双 D. Anything else gives an empty string.
         /// </summary>
-        private static string DXDS(string i)
+        private static string DXDS(string dxds)
         {
             var r = "";
-            switch (i)
+            switch (dxds)
             {
                 case "大": r = "A"; break;
                 case "小": r = "B"; break;
