@@ -12,15 +12,15 @@ namespace PlayClassifies.velbelia
         /// <summary>
         /// Results build up across calls, so each instance should be used for only one combination.
         /// </summary>
-        private string Str = "";
+        private string _combinations = "";
 
         public string GetCombination(List<List<string>> lists)
         {
-            NewMethod(lists, "", -1);
-            return Str.TrimEnd(',');
+            AddCombinations(lists, "", -1);
+            return _combinations.TrimEnd(',');
         }
 
-        private void NewMethod(List<List<string>> lists, string str = "", int count = -1)
+        private void AddCombinations(List<List<string>> lists, string str = "", int count = -1)
         {
             // An empty list of lists gives an empty result.
             if (lists.Count <= 0)
@@ -35,11 +35,11 @@ namespace PlayClassifies.velbelia
             foreach (string code in lists[count])
             {
                 str = str + code + " ";
-                NewMethod(lists, str, count);
+                AddCombinations(lists, str, count);
                 // A combination is recorded only once the last list has been reached.
                 if (count >= lists.Count - 1)
                 {
-                    Str = Str + str.Trim() + ",";
+                    _combinations = _combinations + str.Trim() + ",";
                 }
                 str = str.Trim();
                 // Removes the code just added so the next sibling code starts from the parent

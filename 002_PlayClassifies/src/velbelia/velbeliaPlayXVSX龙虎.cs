@@ -69,17 +69,15 @@ namespace PlayClassifies.velbelia
             }
             PlayName = str;
             // PlayName was already overwritten above, even when this test fails.
-            bool flag = Regex.IsMatch(str, @"\dVS\d{1,2}龙虎");
-            return flag;
+            return Regex.IsMatch(str, @"\dVS\d{1,2}龙虎");
         }
 
         public bool isNewPlan(double Num,string lotteryId)
         {
-            double start = Num;
             double star = Double.Parse(StarNum);
             double end = Double.Parse(EndNum);
             double wait = Double.Parse(_waitCount);
-            return velbeliaTool.isNewPlan(star, end, start, lotteryId, wait);
+            return velbeliaTool.isNewPlan(star, end, Num, lotteryId, wait);
         }
     }
 }

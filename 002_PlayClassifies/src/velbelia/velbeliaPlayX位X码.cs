@@ -67,17 +67,15 @@ namespace PlayClassifies.velbelia
             PlayName = str;
             // The position must be 百, 千 or 万, and the count is written as a Chinese numeral from
             // one to nine.
-            bool flag = Regex.IsMatch(str, @"[百千万]位[一二三四五六七八九]码");
-            return flag;
+            return Regex.IsMatch(str, @"[百千万]位[一二三四五六七八九]码");
         }
 
         public bool isNewPlan(double Num,string lotteryId)
         {
-            double start = Num;
             double star = Double.Parse(StarNum);
             double end = Double.Parse(EndNum);
             double wait = Double.Parse(_waitCount);
-            return velbeliaTool.isNewPlan(star, end, start, lotteryId, wait);
+            return velbeliaTool.isNewPlan(star, end, Num, lotteryId, wait);
         }
     }
 }

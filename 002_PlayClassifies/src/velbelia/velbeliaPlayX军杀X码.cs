@@ -95,19 +95,18 @@ namespace PlayClassifies.velbelia
         /// The name comes first and the id second, the reverse of setWebNameAndMethodId in the
         /// other place classes.
         /// </summary>
-        private void SetWebNameAndMethodId(string v1, string v2)
+        private void SetWebNameAndMethodId(string webName, string methodId)
         {
-            MethodId = v2;
-            _WebName = v1;
+            MethodId = methodId;
+            _WebName = webName;
         }
 
         public bool isNewPlan(double Num,string lotteryId)
         {
-            double start = Num;
             double star = Double.Parse(StarNum);
             double end = Double.Parse(EndNum);
             double wait = Double.Parse(_waitCount);
-            return velbeliaTool.isNewPlan(star, end, start, lotteryId, wait);
+            return velbeliaTool.isNewPlan(star, end, Num, lotteryId, wait);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace PlayClassifies.velbelia
         /// </summary>
         public double GetMoney(double UnitPrice, int Multiple = 1)
         {
-            var money = (double)(UnitPrice * Multiple);
+            var money = UnitPrice * Multiple;
             PlanBettingNum.Split(',').ToList().ForEach(i =>
             {
                 money *= i.Count();
@@ -109,11 +109,10 @@ namespace PlayClassifies.velbelia
 
         public bool isNewPlan(double Num,string lotteryId)
         {
-            double start = Num;
             double star = Double.Parse(StarNum);
             double end = Double.Parse(EndNum);
             double wait = Double.Parse(_waitCount);
-            return velbeliaTool.isNewPlan(star, end, start, lotteryId, wait);
+            return velbeliaTool.isNewPlan(star, end, Num, lotteryId, wait);
         }
     }
 }
