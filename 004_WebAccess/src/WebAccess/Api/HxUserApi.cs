@@ -41,7 +41,7 @@ namespace WebAccess.Api
             if (login != null && login.status == 20206 || login != null && login.status == 10105)
             {
                 var model = ValiCode();
-                image = model.image_url.Split(',')[1]; ;
+                image = model.image_url.Split(',')[1];
                 image = image + "," + model.key;
                 return false;
             }

@@ -56,7 +56,7 @@ namespace WebAccess.HttpHelper
             webRequest.ContentType = "application/x-www-form-urlencoded";
             // StreamWriter(stream) writes UTF-8 without a BOM, so this byte count matches what is
             // written. Changing either encoding on its own makes the declared length wrong.
-            webRequest.ContentLength = System.Text.Encoding.UTF8.GetBytes(data).Length; ;
+            webRequest.ContentLength = System.Text.Encoding.UTF8.GetBytes(data).Length;
             using (Stream stream = webRequest.GetRequestStream())
             {
                 StreamWriter sw = new StreamWriter(stream);

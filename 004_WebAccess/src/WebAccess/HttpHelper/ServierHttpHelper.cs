@@ -376,7 +376,7 @@ namespace WebAccess.HttpHelper
             // ticks past the epoch gives "1000".
             var years = yeah.Ticks - 621355968000000000 ;
 
-            return (years/10000).ToString(); ;
+            return (years/10000).ToString();
         }
         
         private string GetKey()
