@@ -190,8 +190,7 @@ namespace WebAccess.HttpHelper
                 request.Timeout = 50000;
                 Encoding code = System.Text.Encoding.GetEncoding("UTF-8");
                 SetCertificatePolicy();
-                System.IO.Stream s = ((HttpWebResponse)request.GetResponse()).GetResponseStream();
-                return s;
+                return ((HttpWebResponse)request.GetResponse()).GetResponseStream();
             }
             catch
             {

@@ -115,8 +115,7 @@ namespace WebAccess.HttpHelper
                 res = HttpPost(url, Param, true);
                 if (res != "error")
                 {
-                    T H = JsonConvert.DeserializeObject<T>(res);
-                    resultData = H;
+                    resultData = JsonConvert.DeserializeObject<T>(res);
                     return true;
                 }
             }
@@ -157,8 +156,7 @@ namespace WebAccess.HttpHelper
         {
             try
             {
-                string res = HttpPost(url, param.PostString(), false);
-                html = res;
+                html = HttpPost(url, param.PostString(), false);
                 return true;
             }
             catch (Exception ex)
@@ -189,8 +187,7 @@ namespace WebAccess.HttpHelper
             resultData = default(T);
             try
             {
-                T re = JsonConvert.DeserializeObject<T>(HttpGet(url, null));
-                resultData = re;
+                resultData = JsonConvert.DeserializeObject<T>(HttpGet(url, null));
                 return true;
             }
             catch (Exception ex)
@@ -220,8 +217,7 @@ namespace WebAccess.HttpHelper
                 {
                     EventPushViewError(1);
                 }
-                T H = JsonConvert.DeserializeObject<T>(res);
-                resultData = H;
+                resultData = JsonConvert.DeserializeObject<T>(res);
                 return true;
 
             }
@@ -238,8 +234,7 @@ namespace WebAccess.HttpHelper
             {
                 string res = HttpGetHx(url, null);
                 Logger.Trace(res);
-                T re = JsonConvert.DeserializeObject<T>(res);
-                resultData = re;
+                resultData = JsonConvert.DeserializeObject<T>(res);
                 return true;
             }
             catch (Exception ex)

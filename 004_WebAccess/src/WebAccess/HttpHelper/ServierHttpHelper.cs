@@ -364,14 +364,12 @@ namespace WebAccess.HttpHelper
         {
             // The date part always uses en-US day and month names; the suffix is appended as
             // literal text.
-            string res= System.DateTime.Now.ToString("ddd MMM dd yyyy HH:mm:ss", new CultureInfo("en-US"))+ " GMT 0800 ($([char]20013)$([char]22269)$([char]26631)$([char]20934)$([char]26102)$([char]38388))";
-            return res;
+            return System.DateTime.Now.ToString("ddd MMM dd yyyy HH:mm:ss", new CultureInfo("en-US"))+ " GMT 0800 ($([char]20013)$([char]22269)$([char]26631)$([char]20934)$([char]26102)$([char]38388))";
         }
 
         private string GetTickms()
         {
-            DateTime gzdt = DateTime.Now;
-            var yeah = gzdt.ToUniversalTime();
+            var yeah = DateTime.Now.ToUniversalTime();
             // Ticks from the Unix epoch; dividing by 10000 gives milliseconds, e.g. 10,000,000
             // ticks past the epoch gives "1000".
             var years = yeah.Ticks - 621355968000000000 ;
