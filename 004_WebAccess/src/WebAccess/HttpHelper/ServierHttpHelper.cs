@@ -369,12 +369,12 @@ namespace WebAccess.HttpHelper
 
         private string GetTickms()
         {
-            var yeah = DateTime.Now.ToUniversalTime();
+            var utcNow = DateTime.Now.ToUniversalTime();
             // Ticks from the Unix epoch; dividing by 10000 gives milliseconds, e.g. 10,000,000
             // ticks past the epoch gives "1000".
-            var years = yeah.Ticks - 621355968000000000 ;
+            var ticks = utcNow.Ticks - 621355968000000000 ;
 
-            return (years/10000).ToString();
+            return (ticks/10000).ToString();
         }
         
         private string GetKey()
