@@ -20,7 +20,7 @@ namespace WebAccess.LotteryPlay
         string _UserId { get { return _UserApi.UserId; } }
         public bool StopPlay { get; set; }
 
-        object obj = new object();
+        object Lock = new object();
         Play _nowPlay;
         NextPlay _nextPlay;
         bool ThreadEnd { get; set; }
@@ -164,7 +164,7 @@ namespace WebAccess.LotteryPlay
         {
             var np = GetNextPlay();
 
-            lock (obj)
+            lock (Lock)
             {
                 // Issue numbers are compared as doubles, so non-numeric text throws.
                 if (double.Parse(np.CP_QS) > double.Parse(_nextPlay.CP_QS) || isNewLottery)
@@ -174,13 +174,13 @@ namespace WebAccess.LotteryPlay
                     bool isNew = false;
                     do
                     {
-                        var t = GetNewPlay();
+                        var newPlay = GetNewPlay();
                         // A result is accepted once it is newer than the current draw, so issue
                         // numbers need not be consecutive. Example: current 1233 and newest 1234,
                         // so 1234 becomes the current draw.
-                        if (double.Parse(t.detail.LIST[0].CP_QS) > double.Parse(_nowPlay.CP_QS))
+                        if (double.Parse(newPlay.detail.LIST[0].CP_QS) > double.Parse(_nowPlay.CP_QS))
                         {
-                            _nowPlay = t.detail.LIST[0];
+                            _nowPlay = newPlay.detail.LIST[0];
                             isNew = true;
                             if (EventNewPlay != null)
                                 EventNewPlay();
@@ -215,9 +215,9 @@ namespace WebAccess.LotteryPlay
         }
         private NewAndNextPlay GetNewAndNextPlay()
         {
-            NewAndNextPlay newPlay;
-            _Servier.NewAndNextPlay(_UserId, _LotteryId, out newPlay);
-            return newPlay;
+            NewAndNextPlay newAndNextPlay;
+            _Servier.NewAndNextPlay(_UserId, _LotteryId, out newAndNextPlay);
+            return newAndNextPlay;
         }
         #endregion===辅助方法===
 
