@@ -20,9 +20,9 @@ namespace WebAccess.Api
             {
                 // The new value is stored before ChangeLottery runs. If the tracker returns false
                 // the old value is restored; with no tracker the new value is kept.
-                var i = _lotteryId;
+                var oldLotteryId = _lotteryId;
                 _lotteryId = value;
-                if (LotteryPlay?.ChangeLottery() == false) _lotteryId = i;
+                if (LotteryPlay?.ChangeLottery() == false) _lotteryId = oldLotteryId;
             }
         }
         private string _userId;
@@ -65,9 +65,9 @@ namespace WebAccess.Api
         {
             System.Threading.ThreadPool.QueueUserWorkItem(a =>
             {
-                RemainingMoney user;
-                if (Servier.RemainingMoney(_userId, out user))
-                    EventMoney?.Invoke(user.money);
+                RemainingMoney remainingMoney;
+                if (Servier.RemainingMoney(_userId, out remainingMoney))
+                    EventMoney?.Invoke(remainingMoney.money);
             });
         }
         /// <summary>
