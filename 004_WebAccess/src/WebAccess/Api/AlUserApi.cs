@@ -83,10 +83,10 @@ namespace WebAccess.Api
                         double zjje = 0;
                         // The winning figure adds the rate of each order whose win_money is
                         // positive, not the amount won.
-                        orders.ForEach(bs =>
+                        orders.ForEach(order =>
                         {
-                            if (double.Parse(bs.win_money) > 0)
-                                zjje += double.Parse(bs.rate);
+                            if (double.Parse(order.win_money) > 0)
+                                zjje += double.Parse(order.rate);
                         });
                         EventBettingInfReturn?.Invoke(new BettingLogInf { QH = orderId, Key = orderId, YK = yk.ToString(), ZJJE = zjje.ToString() });
                     }
