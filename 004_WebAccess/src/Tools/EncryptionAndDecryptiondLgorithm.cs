@@ -21,11 +21,11 @@ namespace Tools
             using (RSACryptoServiceProvider RSA = new RSACryptoServiceProvider(cspParams))
             {
                 // Encrypt string.
-                byte[] encryptedBytes = Encoding.Default.GetBytes(express);
+                byte[] plainBytes = Encoding.Default.GetBytes(express);
                 // Uses PKCS#1 v1.5 padding. The input is limited to the key size minus 11 bytes; a
                 // 1024-bit key allows 117 bytes. Encoding.Default is the ANSI code page, so
                 // characters outside it are lost.
-                return Convert.ToBase64String(RSA.Encrypt(encryptedBytes, false)); 
+                return Convert.ToBase64String(RSA.Encrypt(plainBytes, false)); 
             }
         }
         public static string Decrypt(string ciphertext)
@@ -35,10 +35,10 @@ namespace Tools
             cspParams.KeyContainerName = "erp_zidongtouzhu";
             using (RSACryptoServiceProvider RSA = new RSACryptoServiceProvider(cspParams))
             {
-                byte[] decryptedBytes = Convert.FromBase64String(ciphertext);
+                byte[] encryptedBytes = Convert.FromBase64String(ciphertext);
                 // The padding flag must match the one Encryption uses. Decoding must use the same
                 // code page as encoding.
-                byte[] plain = RSA.Decrypt(decryptedBytes, false);
+                byte[] plain = RSA.Decrypt(encryptedBytes, false);
                 return Encoding.Default.GetString(plain);
             }
         }
