@@ -98,9 +98,9 @@ namespace Tools
                 UserName = userName.ToString();
 
                 passwork = Passwork.ToString();
-                var l = httpLinks.ToString();
+                var links = httpLinks.ToString();
                 // An empty value falls back to "[]".
-                HttpLinksJson = string.IsNullOrEmpty(l) ? "[]" : l;
+                HttpLinksJson = string.IsNullOrEmpty(links) ? "[]" : links;
 
 
 
