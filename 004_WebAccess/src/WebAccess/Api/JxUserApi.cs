@@ -79,17 +79,17 @@ namespace WebAccess.Api
         /// 投注
         /// </summary>
         public void TouZhu(string playType, string playTypeRadio, string selectedNums, string playTypeRadioName,
-                                         double issueNo, double productsMoney, string bs, string v5, string cName, string playTypeName,int amount)
+                                         double issueNo, double productsMoney, string bs, string lotteryName, string cName, string playTypeName,int amount)
         {
             System.Threading.ThreadPool.QueueUserWorkItem(a =>
             {
-                string prize, prizeGroup;
+                string playID, noteTime;
                 // issueNo is sent as text and productsMoney fills two arguments. On success the
-                // event carries prize and prizeGroup, not the draw number and time the other
+                // event carries playID and noteTime, not the draw number and time the other
                 // clients send.
-                if (Servier.JxTouZhu(v5, cName, playType, playTypeName, selectedNums, amount.ToString(), playTypeRadio, playTypeRadioName,
-                                                    issueNo+"", productsMoney, productsMoney, bs, out prize, out prizeGroup))
-                    EventPlaySuccess?.Invoke(prize, prizeGroup);
+                if (Servier.JxTouZhu(lotteryName, cName, playType, playTypeName, selectedNums, amount.ToString(), playTypeRadio, playTypeRadioName,
+                                                    issueNo+"", productsMoney, productsMoney, bs, out playID, out noteTime))
+                    EventPlaySuccess?.Invoke(playID, noteTime);
             });
         }
 
